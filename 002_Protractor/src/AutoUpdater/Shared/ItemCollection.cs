@@ -1,0 +1,456 @@
+using System;
+using System.ComponentModel;
+using System.Text;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace Protractor.AutoUpdater.Shared
+{
+	/// <summary>
+	/// Provides serialization and deserialization support.
+	/// </summary>
+	[XmlType(Namespace = "http://www.vendor.example/ShopNET/Data")]
+	[Serializable]
+	[System.CodeDom.Compiler.GeneratedCode("Protractor.Xsd.CodeGenerator", "1.0.7186.41771")]
+	[DesignerCategory("code")]
+	public class ItemCollection: System.Collections.CollectionBase, IComparable, IComparable<ItemCollection>, ICloneable
+	{
+
+		#region Annotated structure support
+
+		bool _readOnly;
+
+		public static ItemCollection ReadOnly(ItemCollection value)
+		{
+			ItemCollection col = new ItemCollection();
+			col.AddRange(value);
+			col._readOnly = true;
+			return col;
+		}
+
+		#endregion
+
+		#region Object model support
+		
+		public virtual object SyncRoot
+		{
+			get { return this.List.SyncRoot; }
+		}
+		
+		public virtual bool IsReadOnly
+		{
+			get { return _readOnly; }
+		}
+		
+		public virtual System.String this[int index]
+		{
+			get { return (System.String)this.List[index]; }
+			set
+			{
+				if (_readOnly)
+				{
+					throw new NotSupportedException("Collection is read-only!");
+				}
+				this.List[index] = value; 
+			}
+		}
+		
+		public virtual void Insert(int index, System.String value)
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+			this.List.Insert(index, value);
+		}
+		
+		public virtual void Remove(System.String value)
+		{			
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+			this.List.Remove(value);
+		}
+		
+		public virtual bool Contains(System.String value)
+		{
+			return this.List.Contains(value);
+		}
+		
+		public virtual int IndexOf(System.String value)
+		{
+			return this.List.IndexOf(value);
+		}
+		
+		public virtual int Add(System.String value)
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+			return this.List.Add(value);
+		}
+		
+		public virtual void AddRange(System.Collections.IEnumerable collection)
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+			System.Collections.IEnumerator e = collection.GetEnumerator();
+			while (e.MoveNext())
+			{
+				this.Add((System.String)e.Current);
+			}
+		}
+		
+		public virtual System.String[] ToArray()
+		{
+			return (System.String[])this.InnerList.ToArray(typeof(System.String));
+		}
+		
+		#endregion
+
+		#region ICollection support
+		
+		public virtual void CopyTo(Array array, int index)
+		{
+			this.List.CopyTo(array, index);
+		}
+
+		#endregion
+
+		#region IList support
+
+		public virtual void Sort(System.Collections.IComparer comparer) 
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+			this.InnerList.Sort(comparer);
+		}
+		
+		public virtual void Reverse()
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+			this.InnerList.Reverse();
+		}
+
+		public virtual void CopyFrom(ItemCollection collection)
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+			System.Collections.IEnumerator e = collection.GetEnumerator();
+			while (e.MoveNext())
+			{
+				this.Add((System.String)((System.String)e.Current).Clone());
+			}
+		}
+		
+		public virtual void MoveTo(int index, System.String source)
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+
+			int oldIndex = this.List.IndexOf(source);
+			int newIndex = index;
+			if (oldIndex < 0)
+			{
+				throw new ArgumentException("Source data does not exist!");
+			}
+			if (oldIndex < newIndex)
+			{
+				newIndex--;
+			}
+			if (index < 0 || index >= this.List.Count)
+			{
+				object mvitem = this.List[oldIndex];
+				this.List.RemoveAt(oldIndex);
+				this.List.Add(mvitem);
+			}
+			else
+			{
+				object mvitem = this.List[oldIndex];
+				this.List.RemoveAt(oldIndex);
+				this.List.Insert(newIndex, mvitem);
+			}
+		}
+
+		#endregion
+
+		#region IComparable support
+		
+		public virtual int CompareTo(object obj)
+		{
+			ItemCollection that = null;
+			try
+			{
+				that = (ItemCollection)obj;
+			}
+			catch (Exception)
+			{
+				throw new ArgumentException("Invalid type!","obj");
+			}		
+			return this.CompareTo(that);
+		}
+		
+		/// <summary>
+		/// IComparable&lt;ItemCollection&gt; Members
+		/// </summary>
+		public int CompareTo(ItemCollection that)
+		{
+			if (this.Count != that.Count)
+			{
+				return 1;
+			}
+			int cmp;
+			for (int i = 0; i < this.Count; i++)
+			{
+				cmp = this[i].CompareTo(that[i]);
+				if (cmp != 0)
+				{
+					return cmp;
+				}
+			}
+			return 0;
+		}
+		
+		#endregion
+
+		#region ICloneable support
+		
+		public virtual object Clone()
+		{
+			ItemCollection that = new ItemCollection();
+			that.CopyFrom(this);
+			return that;
+		}
+		#endregion	
+
+		#region Serialization support
+		
+		public string SerializeXml()
+		{
+			return this.SerializeXml(this.GetType(), false);
+		}
+
+		public string SerializeXml(Type baseType)
+		{
+			return this.SerializeXml(baseType, false);
+		}
+
+		public string SerializeXml(bool prettify)
+		{
+			return this.SerializeXml(this.GetType(), prettify);
+		}
+
+		public string SerializeXml(Type baseType, bool prettify)
+		{
+			MemoryStream stream = new MemoryStream();
+			this.SerializeXml(stream, baseType, prettify);
+			stream.Position = 0;
+			return new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+		}
+
+		public void SerializeXml(XmlDocument document)
+		{
+			this.SerializeXml(document, this.GetType(), false);
+		}
+
+		public void SerializeXml(XmlDocument document, Type baseType)
+		{
+			this.SerializeXml(document, baseType, false);
+		}
+
+		public void SerializeXml(XmlDocument document, bool prettify)
+		{
+			this.SerializeXml(document, this.GetType(), prettify);
+		}
+
+		public void SerializeXml(XmlDocument document, Type baseType, bool prettify)
+		{
+			MemoryStream stream = new MemoryStream();
+			this.SerializeXml(stream, baseType, prettify);
+			stream.Position = 0;
+			document.Load(stream);
+		}
+
+		public void SerializeXml(out byte[] data)
+		{
+			this.SerializeXml(out data, this.GetType(), false);
+		}
+
+		public void SerializeXml(out byte[] data, Type baseType)
+		{
+			this.SerializeXml(out data, baseType, false);
+		}
+
+		public void SerializeXml(out byte[] data, bool prettify)
+		{
+			this.SerializeXml(out data, this.GetType(), prettify);
+		}
+
+		public void SerializeXml(out byte[] data, Type baseType, bool prettify)
+		{
+			MemoryStream stream = new MemoryStream();
+			this.SerializeXml(stream, baseType, prettify);
+			data = stream.ToArray();
+		}
+
+		public void SerializeXml(Stream stream)
+		{
+			this.SerializeXml(stream, this.GetType(), false);
+		}
+
+		public void SerializeXml(Stream stream, Type baseType)
+		{
+			this.SerializeXml(stream, baseType, false);
+		}
+
+		public void SerializeXml(Stream stream, bool prettify)
+		{
+			this.SerializeXml(stream, this.GetType(), prettify);
+		}
+
+		public void SerializeXml(Stream stream, Type baseType, bool prettify)
+		{
+			XmlWriterSettings settings = new XmlWriterSettings();
+			settings.Encoding = Encoding.UTF8;
+			settings.NewLineHandling = NewLineHandling.Entitize;
+			if (prettify)
+			{
+				settings.Indent = true;
+			}
+
+			XmlWriter writer = XmlWriter.Create(stream, settings);
+			this.SerializeXml(writer, baseType);
+		}
+
+		public void SerializeXml(TextWriter textWriter)
+		{
+			this.SerializeXml(textWriter, this.GetType(), false);
+		}
+
+		public void SerializeXml(TextWriter textWriter, Type baseType)
+		{
+			this.SerializeXml(textWriter, baseType, false);
+		}
+
+		public void SerializeXml(TextWriter textWriter, bool prettify)
+		{
+			this.SerializeXml(textWriter, this.GetType(), prettify);
+		}
+
+		public void SerializeXml(TextWriter textWriter, Type baseType, bool prettify)
+		{
+			XmlWriterSettings settings = new XmlWriterSettings();
+			settings.Encoding = System.Text.Encoding.UTF8;
+			settings.NewLineHandling = NewLineHandling.Entitize;
+			if (prettify)
+			{
+				settings.Indent = true;
+			}
+
+			XmlWriter writer = XmlWriter.Create(textWriter, settings);
+			this.SerializeXml(writer, baseType);
+		}
+
+		public void SerializeXml(XmlWriter xmlWriter)
+		{
+			this.SerializeXml(xmlWriter, this.GetType());
+		}
+
+		public void SerializeXml(XmlWriter xmlWriter, Type baseType)
+		{
+			if (baseType == null)
+			{
+				baseType = this.GetType();
+			}
+
+			XmlSerializer serializer = new XmlSerializer(baseType);
+			serializer.Serialize(xmlWriter, this);
+			xmlWriter.Close();
+		}
+		
+		/// <summary>
+		/// Deserialization support for this object.
+		/// </summary>
+		/// <param name="xml">Serialized XML document of this object type.</param>
+		/// <returns>Deserialized object instance.</returns>
+		public static ItemCollection DeserializeXml(string xml)
+		{
+			TextReader reader = new StringReader(xml);
+			return DeserializeXml(reader);
+		}
+
+		/// <summary>
+		/// Deserialization support for this object.
+		/// </summary>
+		/// <param name="data">Serialized XML document of this object type.</param>
+		/// <returns>Deserialized object instance.</returns>
+		public static ItemCollection DeserializeXml(byte[] data)
+		{
+			Stream stream = new MemoryStream(data);
+			return DeserializeXml(stream);
+		}
+
+		/// <summary>
+		/// Deserialization support for this object.
+		/// </summary>
+		/// <param name="stream">Serialized XML document of this object type.</param>
+		/// <returns>Deserialized object instance.</returns>
+		public static ItemCollection DeserializeXml(Stream stream)
+		{
+			XmlReaderSettings settings = new XmlReaderSettings();
+			settings.ConformanceLevel = ConformanceLevel.Fragment;
+			settings.IgnoreWhitespace = false;
+
+			return DeserializeXml(XmlReader.Create(stream, settings));
+		}
+
+		/// <summary>
+		/// Deserialization support for this object.
+		/// </summary>
+		/// <param name="textReader">Serialized XML document of this object type.</param>
+		/// <returns>Deserialized object instance.</returns>
+		public static ItemCollection DeserializeXml(TextReader textReader)
+		{
+			XmlReaderSettings settings = new XmlReaderSettings();
+			settings.ConformanceLevel = ConformanceLevel.Fragment;
+			settings.IgnoreWhitespace = false;
+
+			return DeserializeXml(XmlReader.Create(textReader, settings));
+		}
+
+		/// <summary>
+		/// Deserialization support for this object.
+		/// </summary>
+		/// <param name="xmlReader">Serialized XML reader for this object type.</param>
+		/// <returns>Deserialized object instance.</returns>
+		public static ItemCollection DeserializeXml(XmlReader xmlReader)
+		{
+			XmlSerializer serializer = new XmlSerializer(new ItemCollection().GetType());
+			return (ItemCollection)serializer.Deserialize(xmlReader);
+		}
+		#endregion
+		#region Constructors
+
+		public ItemCollection()
+		{
+		}
+
+		#endregion
+
+	}
+
+} // Protractor.AutoUpdater.Shared

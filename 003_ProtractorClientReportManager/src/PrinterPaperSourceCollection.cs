@@ -1,0 +1,231 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.IO;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace Protractor.Client.ReportManager
+{
+	/// <summary>
+	///  Customized PrinterPaperSource collection class. This class functions like a strongly-typed collection of PrinterPaperSource objects.
+	/// </summary>
+	[System.CodeDom.Compiler.GeneratedCode("Protractor.CodeGenerator", "1.0.3023.29547"), System.SerializableAttribute(), System.ComponentModel.DesignerCategoryAttribute("code"), System.Xml.Serialization.XmlRootAttribute("PrinterPaperSourceCollection", Namespace = "", IsNullable = false)]
+	public class PrinterPaperSourceCollection : System.Collections.CollectionBase, System.IComparable, System.ICloneable
+	{
+
+		/// <summary>
+		///  Adds an instance of type PrinterPaperSource to the end of this PrinterPaperSourceCollection.
+		/// </summary>
+		/// <param name="value"> 
+		///  The PrinterPaperSource to be added to the end of this PrinterPaperSourceCollection.
+		/// </param>
+		public virtual int Add(PrinterPaperSource value)
+		{
+			return List.Add(value);
+		}
+
+		/// <summary>
+		///  Adds the elements of a PrinterPaperSourceCollection to the end of this PrinterPaperSourceCollection.
+		/// </summary>
+		/// <param name="value"> 
+		///  The PrinterPaperSourceCollection whose elements are to be added to the end of this PrinterPaperSourceCollection.
+		/// </param>
+		public virtual void AddRange(PrinterPaperSourceCollection value)
+		{
+			System.Collections.IEnumerator enumerator = value.GetEnumerator();
+			while (enumerator.MoveNext()) {
+				Add((PrinterPaperSource) enumerator.Current);
+			}
+		}
+
+		/// <summary>
+		///  Determines whether a specfic PrinterPaperSource value is in this PrinterPaperSourceCollection.
+		/// </summary>
+		/// <param name="value"> 
+		///  The PrinterPaperSource value to locate in this PrinterPaperSourceCollection.
+		/// </param>
+		/// <returns> 
+		///  true if value is found in this PrinterPaperSourceCollection;
+		///  false otherwise.
+		/// </returns>
+		public virtual bool Contains(PrinterPaperSource value)
+		{
+			return List.Contains(value);
+		}
+
+		/// <summary>
+		///  Removes the first occurrence of a specific PrinterPaperSource from this PrinterPaperSourceCollection.
+		/// </summary>
+		/// <param name="value"> 
+		///  The PrinterPaperSource value to remove from this PrinterPaperSourceCollection.
+		/// </param>
+		public virtual void Remove(PrinterPaperSource value)
+		{
+			List.Remove(value);
+		}
+
+		/// <summary>
+		///  Inserts an element into the PrinterPaperSourceCollection at the specified index
+		/// </summary>
+		/// <param name="index">
+		///  The index at which the PrinterPaperSource is to be inserted.
+		/// </param>
+		/// <param name="value">
+		///  The PrinterPaperSource to insert.
+		/// </param>
+		public virtual void Insert(int index, PrinterPaperSource value)
+		{
+			List.Insert(index, value);
+		}
+
+		/// <summary>
+		///  Returns the index of a specified item in the collection
+		/// </summary>
+		/// <param name="value">
+		///  The PrinterPaperSource to locate in the PrinterPaperSourceCollection.
+		/// </param>
+		/// <returns>
+		///  The index of the value parameter in the PrinterPaperSourceCollection, if found; otherwise, -1.
+		/// </returns>
+		public virtual int IndexOf(PrinterPaperSource value)
+		{
+			return List.IndexOf(value);
+		}
+
+		/// <summary>
+		/// Sets the value at the specified index
+		/// </summary>
+		public virtual PrinterPaperSource this[int index]
+		{
+			get
+			{
+				return (PrinterPaperSource) List[index];
+			}
+			set
+			{
+				List[index] = value;
+			}
+		}
+
+		public virtual void Clone(PrinterPaperSourceCollection value)
+		{
+			System.Collections.IEnumerator enumerator = value.GetEnumerator();
+			while (enumerator.MoveNext()) {
+				Add((PrinterPaperSource) ((PrinterPaperSource) enumerator.Current).Clone());
+			}
+		}
+
+		public virtual void Sort(System.Collections.IComparer comparer)
+		{
+			InnerList.Sort(comparer);
+		}
+
+		public virtual int CompareTo(object obj)
+		{
+			PrinterPaperSourceCollection collection = null;
+			try {
+				collection = (PrinterPaperSourceCollection) obj;
+			} catch (System.Exception) {
+				throw new System.ArgumentException("Invalid type!", "obj");
+			}
+			if (this.Count != collection.Count) {
+			    return 1;
+			}
+			for (int i = 0; i < this.Count; i++) {
+				if (this[i].CompareTo(collection[i]) != 0) {
+				    return this[i].CompareTo(collection[i]);
+				}
+			}
+			return 0;
+		}
+
+		public virtual object Clone()
+		{
+			PrinterPaperSourceCollection clone = new PrinterPaperSourceCollection();
+			clone.Clone(this);
+			return clone;
+		}
+
+        public string SerializeXml()
+        {
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+			{
+				this.SerializeXml(stream);
+				stream.Position = 0;
+				using (System.IO.StreamReader reader = new System.IO.StreamReader(stream, System.Text.Encoding.UTF8))
+                {
+                    return reader.ReadToEnd();
+                }
+			}
+        }
+
+        public void SerializeXml(out byte[] data)
+        {
+			using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+			{
+				this.SerializeXml(stream);
+				data = stream.ToArray();
+			}
+        }
+
+        public void SerializeXml(System.IO.Stream stream)
+        {
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Encoding = System.Text.Encoding.UTF8;
+            settings.NewLineHandling = System.Xml.NewLineHandling.Entitize;
+            XmlWriter xmlWriter = XmlWriter.Create(stream, settings);
+            this.SerializeXml(xmlWriter);
+        }
+
+        public void SerializeXml(System.IO.TextWriter textWriter)
+        {
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Encoding = System.Text.Encoding.UTF8;
+            settings.NewLineHandling = System.Xml.NewLineHandling.Entitize;
+            XmlWriter xmlWriter = XmlWriter.Create(textWriter, settings);
+            this.SerializeXml(xmlWriter);
+        }
+
+        public void SerializeXml(System.Xml.XmlWriter xmlWriter)
+		{
+            System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(this.GetType());
+			serializer.Serialize(xmlWriter, this);
+			xmlWriter.Close();
+		}
+
+        public static PrinterPaperSourceCollection DeserializeXml(string xml)
+		{
+			return DeserializeXml(new System.IO.StringReader(xml));
+		}
+
+        public static PrinterPaperSourceCollection DeserializeXml(byte[] data)
+		{
+			return DeserializeXml(new System.IO.MemoryStream(data));
+		}
+
+        public static PrinterPaperSourceCollection DeserializeXml(System.IO.Stream stream)
+		{
+            XmlReaderSettings settings = new XmlReaderSettings();
+            settings.ConformanceLevel = ConformanceLevel.Fragment;
+            settings.IgnoreWhitespace = false;
+            return DeserializeXml(XmlReader.Create(stream, settings));
+		}
+
+        public static PrinterPaperSourceCollection DeserializeXml(System.IO.TextReader textReader)
+        {
+            XmlReaderSettings settings = new XmlReaderSettings();
+
+            settings.ConformanceLevel = ConformanceLevel.Fragment;
+            settings.IgnoreWhitespace = false;
+            return DeserializeXml(XmlReader.Create(textReader, settings));
+        }
+
+        public static PrinterPaperSourceCollection DeserializeXml(System.Xml.XmlReader xmlReader)
+		{
+            System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(new PrinterPaperSourceCollection().GetType());
+			return (PrinterPaperSourceCollection) serializer.Deserialize(xmlReader);
+		}
+	}
+}

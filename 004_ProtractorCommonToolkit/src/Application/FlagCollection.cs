@@ -1,0 +1,9 @@
+using System.Collections.Specialized;
+
+namespace Protractor.Common.Toolkit.Application
+{
+    public class FlagCollection : StringDictionary
+    {
+
+    }
+}

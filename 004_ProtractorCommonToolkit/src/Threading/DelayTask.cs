@@ -1,0 +1,54 @@
+namespace Protractor.Common.Toolkit.Threading {
+    using System;
+    using System.Threading;
+    using System.Threading.Tasks;
+
+    /// <summary>
+    /// Thread.Sleep 的 Task.Delay。
+    /// </summary>
+    public static class DelayTask {
+        /// <summary>
+        /// Thread.Sleep的Task.Delay。
+        /// </summary>
+        /// <param name="millisecondsDelay">等待的毫秒數。</param>
+        /// <returns>等待後終結的工作。</returns>
+        public static System.Threading.Tasks.Task Delay(int millisecondsDelay) {
+            // The default token never cancels, so this only completes after the delay.
+            return Delay(millisecondsDelay, default(System.Threading.CancellationToken));
+        }
+
+        /// <summary>
+        /// Thread.Sleep的Task.Delay。
+        /// </summary>
+        /// <param name="millisecondsDelay">等待的毫秒數。</param>
+        /// <param name="token">取消的訊號。</param>
+        /// <returns>等待後終結的工作。</returns>
+        /// <exception cref="T:System.ArgumentOutOfRangeException">millisecondsDelay 小於 0。</exception>
+        public static System.Threading.Tasks.Task Delay(int millisecondsDelay, CancellationToken token) {
+            if (millisecondsDelay < 0) {
+                // Zero is allowed; Timeout.Infinite (-1) is rejected too, so there is no endless
+                // wait.
+                throw new ArgumentOutOfRangeException("millisecondsDelay", "Invalid delay time!");
+            }
+
+            TaskCompletionSource<object> tcs = new TaskCompletionSource<object>();
+            Timer timer = null;
+
+            // The callback disposes its own timer; timer is assigned before it can fire with a
+            // positive delay.
+            timer = new Timer((state) => {
+                timer.Dispose();
+                tcs.TrySetResult(null);
+            }, null, millisecondsDelay, Timeout.Infinite);
+
+            // Whichever of timeout or cancel comes first wins; Try* makes the later call a no-op.
+            // A token that is already cancelled runs this at once.
+            token.Register(() => {
+                timer.Dispose();
+                tcs.TrySetCanceled();
+            });
+
+            return tcs.Task;
+        }
+    }
+}

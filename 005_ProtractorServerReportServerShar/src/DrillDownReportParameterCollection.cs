@@ -1,0 +1,3 @@
+namespace Protractor.Server.ReportServer.Shared
+{
+}

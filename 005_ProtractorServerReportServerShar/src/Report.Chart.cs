@@ -10,8 +10,6 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using Protractor.Common.Toolkit.Data;
-using Protractor.Shared.Security.Client.Permission;
-using Protractor.Shared.Security.Client.Access;
 
 #endregion
 
@@ -558,11 +556,6 @@ default: break;
 		#endregion
 }
 
-	[Serializable]
-	[CollectionDataContract(Name = "ReportChartCollection", ItemName = "ReportChart")]
-	public class ReportChartCollection : List<ReportChart>
-	{
-	}
 
 	#endregion
 

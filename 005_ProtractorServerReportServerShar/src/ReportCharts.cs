@@ -8,8 +8,6 @@ using System.Xml.Serialization;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using Protractor.Common.Toolkit.Data;
-using Protractor.Shared.Security.Client.Permission;
-using Protractor.Shared.Security.Client.Access;
 
 #endregion
 

@@ -1,5 +1,4 @@
 using System;
-using Protractor.Common.Toolkit.IO;
 using System.ComponentModel;
 #region Using statements in CompleteDesignerNoConverter.config
 #endregion

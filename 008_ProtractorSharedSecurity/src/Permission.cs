@@ -6,7 +6,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Collections;
-using Protractor.Shared.Base;
 
 
 namespace Protractor.Shared.Security

@@ -6,7 +6,6 @@ namespace Protractor.Shared.Security {
     using System.Linq;
     using System.Xml;
     using System.Xml.Serialization;
-    using Protractor.Shared.Base;
     
     
     [Serializable()]

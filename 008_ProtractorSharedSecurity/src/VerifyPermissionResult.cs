@@ -2,5 +2,5 @@ namespace Protractor.Shared.Security {
     /// <summary>
     /// Defines the result of verifying a single security permission.<br/>
     /// </summary>
-    public enum VerifyPermissionResult { Deny, Allow, Unknown }
+    public enum VerifyPermissionResult { Deny, Allow, NotSpecified }
 }

@@ -1,4 +1,3 @@
-using Protractor.Shared.Base;
 using System;
 using System.Runtime.CompilerServices;
 using System.Xml;

@@ -40,7 +40,7 @@ namespace Protractor.Shared.API {
         public enum ProtractorAPIAction {
 
             InitiateSession,
-            ExecuteAPI,
+            Execute,
 
         }
 
@@ -52,6 +52,8 @@ namespace Protractor.Shared.API {
             Ignore,
             Retry,
             Abort,
+            Continue,
+            Error,
 
         }
 
@@ -503,7 +505,7 @@ namespace Protractor.Shared.API {
                     }
                     OnNetworkStatusChanged();
                     if (APIExceptionHandler != null) {
-                        ExecutionResult result = APIExceptionHandler(owner, ProtractorAPIAction.ExecuteAPI, ex);
+                        ExecutionResult result = APIExceptionHandler(owner, ProtractorAPIAction.Execute, ex);
                         if (result == ExecutionResult.Retry) {
                             // Retry is honoured only while a session survives; after the clear
                             // above it becomes an InvalidSession exception.
@@ -556,9 +558,9 @@ namespace Protractor.Shared.API {
 
             // Check if we have an asyncronous execution wait handler.
             if (executionWaitHandler != null) {
-                // None means the handler let the call finish, so its reply is collected; any other
-                // result returns null and leaves the call unfinished.
-                if (executionWaitHandler(owner, ar, startTime) == System.Windows.Forms.DialogResult.None) {
+                // Continue means the handler let the call finish, so its reply is collected; any
+                // other result returns null and leaves the call unfinished.
+                if (executionWaitHandler(owner, ar, startTime) == ExecutionResult.Continue) {
                     return apiExecute.EndInvoke(ar);
                 }
                 return null;

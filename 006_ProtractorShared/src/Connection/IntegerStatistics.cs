@@ -12,7 +12,6 @@ namespace Protractor.Shared.Connection
 
 	using Protractor.Common.Toolkit;
 	using Protractor.Common.Toolkit.Data;
-	using Protractor.Common.Toolkit.Validation;
 
 	[Serializable]
     [GeneratedCodeAttribute("Protractor.Xsd.CodeGenerator", "1.0.6806.680")]

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Protractor.Common.Toolkit.Security;
 using Protractor.Common.Toolkit;
 using Protractor.Common.Toolkit.Management;
-using Protractor.Common.Toolkit.Runtime;
 
 namespace Protractor.Shared.Connection
 {

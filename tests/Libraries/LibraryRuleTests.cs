@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+using Protractor.Common.Toolkit.Security;
+using Protractor.Server.ReportServer.Shared;
+using Protractor.Shared.Connection;
+using Protractor.Shared.Security;
+using Xunit;
+
+namespace Protractor.Tests.Libraries
+{
+    public class LibraryRuleTests
+    {
+        [Fact]
+        public void ReportConfigurationAndSavedLayoutSurviveXml()
+        {
+            var configuration = new ReportConfiguration();
+            configuration.Header.ReportID = Guid.NewGuid();
+            configuration.Header.Name = "Sales by day";
+            configuration.Parameters.ParameterCollection.Add(new ReportParameter { Name = "From", Type = "DateTime" });
+            Assert.Equal("Sales by day", ReportConfiguration.DeserializeXml(configuration.SerializeXml()).Header.Name);
+
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            var layouts = new ReportLayouts();
+            layouts.ReportLayoutCollection.Add(new ReportLayout { ReportID = configuration.Header.ReportID, ReportName = "My sales" });
+            layouts.SaveLayouts(folder, configuration.Header.ReportID);
+
+            ReportLayouts read = ReportLayouts.ReadLayouts(folder, configuration.Header.ReportID);
+            Assert.Equal(configuration.Header.ReportID, read["My sales"].ReportID);
+            Assert.Null(ReportLayouts.ReadLayouts(folder, Guid.NewGuid()));
+        }
+
+        [Fact]
+        public void UnsignedConnectionFileIsNotValidAndExpiryFollowsDates()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<ConnectionCertificate><URI>net.tcp://127.0.0.1:8090/</URI><Name>Shop</Name>"
+                + "<NotBefore>" + DateTime.Now.AddDays(-1).ToString("s") + "</NotBefore><NotAfter>" + DateTime.Now.AddDays(1).ToString("s") + "</NotAfter></ConnectionCertificate>");
+            var certificate = new ConnectionCertificate();
+            certificate.Load(file);
+
+            Assert.False(certificate.Valid);
+            Assert.Equal("Shop", certificate.Name);
+            Assert.False(certificate.Expired);
+            certificate.NotAfter = DateTime.Now.AddMinutes(-1);
+            Assert.True(certificate.Expired);
+            certificate.NotAfter = DateTime.MinValue;
+            certificate.NotBefore = DateTime.Now.AddMinutes(1);
+            Assert.True(certificate.Expired);
+        }
+
+        private static Permission CategoryPermission(string target, string value)
+        {
+            return new Permission { ServiceModule = "ReportServer", Class = "Report", Category = "", Name = "ReportCategory", TargetReference = target, Value = value };
+        }
+
+        [Fact]
+        public void CategoryPermissionsAllowDenyAndInherit()
+        {
+            var permissions = new Permissions();
+            permissions.ItemCollection.Add(CategoryPermission("Sales", "AllowAllChildren"));
+            permissions.ItemCollection.Add(CategoryPermission("Sales/Secret", "Deny"));
+            permissions.ItemCollection.Add(CategoryPermission("Service", "DenyAllChildren"));
+
+            Assert.Equal(VerifyPermissionResult.Allow, PermissionHelper.HasReportCategoryAccess("Sales", permissions));
+            Assert.Equal(VerifyPermissionResult.Allow, PermissionHelper.HasReportCategoryAccess("Sales/Daily", permissions));
+            Assert.Equal(VerifyPermissionResult.Deny, PermissionHelper.HasReportCategoryAccess("Sales/Secret", permissions));
+            Assert.Equal(VerifyPermissionResult.Deny, PermissionHelper.HasReportCategoryAccess("Service/Parts", permissions));
+            Assert.Equal(VerifyPermissionResult.NotSpecified, PermissionHelper.HasReportCategoryAccess("Stock", permissions));
+            Assert.Equal(VerifyPermissionResult.Deny, PermissionHelper.HasReportCategoryAccess("Sales", null));
+        }
+
+        [Fact]
+        public void ProtractorEncryptionRoundTrips()
+        {
+            byte[] data = Encoding.UTF8.GetBytes("stored password");
+            byte[] salt = Encoding.UTF8.GetBytes("per-user salt");
+            using (var aes = Aes.Create())
+            {
+                byte[] encrypted = Cryptography.ProtractorEncrypt(aes, data);
+                Assert.NotEqual(data, encrypted);
+                Assert.Equal(data, Cryptography.ProtractorDecrypt(aes, encrypted));
+                Assert.Equal(data, Cryptography.ProtractorDecrypt(aes, salt, Cryptography.ProtractorEncrypt(aes, salt, data)));
+            }
+        }
+    }
+}

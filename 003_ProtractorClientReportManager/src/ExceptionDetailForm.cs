@@ -12,13 +12,9 @@ using System.ServiceModel;
 
 using Protractor.Client.ReportManager.i18n;
 
-using Protractor.Shared.Base;
-using Protractor.Shared.Query;
 using Protractor.Shared.API;
-using Protractor.Shared.SearchEngine;
 using Protractor.Shared.Connection;
 using Protractor.Shared.Security;
-using Protractor.Server.ReportServer.Shared.Common;
 
 using Infragistics.Win;
 using Infragistics.Shared;

@@ -12,9 +12,7 @@ namespace Protractor.Client.ReportManager
     using Infragistics.Win.UltraWinEditors;
     using Protractor.Common.Toolkit.Collection;
     using Protractor.Common.Toolkit.Management;
-    using Protractor.Common.Toolkit.Core;
     using Protractor.Common.Toolkit.Windows;
-    using Protractor.Client.ReportManager.Core;
 
     #endregion
 

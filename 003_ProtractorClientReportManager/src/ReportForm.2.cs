@@ -16,7 +16,6 @@ namespace Protractor.Client.ReportManager
     using Protractor.Common.Toolkit;
     using Protractor.Common.Toolkit.Data;
     using Protractor.Server.ReportServer.Shared;
-    using Protractor.UI.SysTools;
     using Infragistics.Win.UltraWinGrid.ExcelExport;
     using Protractor.Client.ReportManager.i18n;
 

@@ -29,14 +29,8 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 
 using Protractor.Client.ReportManager.Objects;
-using Protractor.Common.Toolkit.Collections;
-using Protractor.Common.Toolkit.Configuration;
 using Protractor.Common.Toolkit.Data;
-using Protractor.Common.Toolkit.Development;
-using Protractor.Common.Toolkit.Diagnostic;
-using Protractor.Common.Toolkit.Interop;
 using Protractor.Common.Toolkit.Security;
-using Protractor.Common.Toolkit.WCF;
 using Protractor.Common.Toolkit.Windows;
 using Protractor.Server.ReportServer.Shared;
 

@@ -3,7 +3,6 @@ using System.ServiceModel;
 using Infragistics.Win;
 using Infragistics.Shared;
 using Protractor.Shared.Security;
-using Protractor.Shared.API.Client;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
@@ -15,7 +14,6 @@ using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinListView;
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
-using Protractor.Shared.API.Server;
 using Protractor.Server.ReportServer.Shared;
 using Protractor.Client.ReportManager.i18n;
 

@@ -10,10 +10,8 @@ using Infragistics.Win.Printing;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Documents.Reports.Report;
-using Protractor.Common.Toolkit.Diagnostics;
 using Protractor.Common.Toolkit.Windows;
 using Protractor.Client.ReportManager.i18n;
-using Protractor.Shared.Base.String;
 using Protractor.Client.ReportManager.Properties;
 
 namespace Protractor.Client.ReportManager.Print

@@ -11,7 +11,6 @@ using Infragistics.Win;
 
 using Protractor.Common.Toolkit.Windows;
 using Protractor.Shared.Security;
-using Protractor.Shared.ServiceModel;
 
 namespace Protractor.Client.ReportManager.Security
 {

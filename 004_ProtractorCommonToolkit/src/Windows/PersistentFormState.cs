@@ -21,6 +21,11 @@ namespace Protractor.Common.Toolkit.Windows
             WindowState = 4,
             Typical = Position | Size,
             All = Position | Size | WindowState,
+            Location = Position,
+            LocationAndSize = Position | Size,
+            SizePosition = Position | Size,
+            SizeAndState = Size | WindowState,
+            LocationSizeWindowState = All,
         }
 
         private Form _form;

@@ -12,6 +12,7 @@ namespace Protractor.Client.ReportManager
     using Infragistics.Win.UltraWinEditors;
     using Protractor.Common.Toolkit.Collection;
     using Protractor.Common.Toolkit.Management;
+    using PrinterStatus = Protractor.Common.Toolkit.Management.Printer.PrinterStatus;
     using Protractor.Common.Toolkit.Windows;
 
     #endregion

@@ -282,7 +282,7 @@ namespace Protractor.Client.ReportManager.Security
 
       // Only users that have a password credential can fill the name field. Any other user is
       // ignored.
-      Credential userCredential = user.Credentials[Credential.ItemTypeEnum.Password];
+      Credential userCredential = user.Credentials[Credential.ItemTypeEnum.PasswordCredential];
       if ((userCredential == null)
         || (userCredential.Item == null)
         || !(userCredential.Item is PasswordCredential))

@@ -233,13 +233,13 @@ namespace Protractor.Client.ReportManager.Security
 			this.textName.Text = this.Principal.Name;
 			this.textDescription.Text = this.Principal.Description;
 
-			this._passwordCredential = this.Credentials[Credential.ItemTypeEnum.Password];
+			this._passwordCredential = this.Credentials[Credential.ItemTypeEnum.PasswordCredential];
 			this.DisplayPasswordCredential(_passwordCredential);
 
-			this._windowsCredential = this.Credentials[Credential.ItemTypeEnum.Windows];
+			this._windowsCredential = this.Credentials[Credential.ItemTypeEnum.WindowsCredential];
 			this.DisplayWindowsCredential(_windowsCredential);
 
-			this._scannedCredential = this.Credentials[Credential.ItemTypeEnum.Scanned];
+			this._scannedCredential = this.Credentials[Credential.ItemTypeEnum.ScannedCredential];
 			this.DisplayScannedCredential(_scannedCredential);
 
 			//Find the narrowest bar code image that can be drawn.
@@ -758,20 +758,20 @@ namespace Protractor.Client.ReportManager.Security
 					{
 						switch (dc.ItemType)
 						{
-							case Credential.ItemTypeEnum.Password:
+							case Credential.ItemTypeEnum.PasswordCredential:
 								this.tabPrincipal.SelectedTab = this.tabPrincipal.Tabs["Security"];
 								MessageBox.Show(this, Messages.Security_Duplicated_User_Name, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 								if (this.textPasswordUserName.CanSelect) this.textPasswordUserName.SelectAll();
 								if (this.textPasswordUserName.CanFocus) this.textPasswordUserName.Focus();
 								return false;
 
-							case Credential.ItemTypeEnum.Windows:
+							case Credential.ItemTypeEnum.WindowsCredential:
 								this.tabPrincipal.SelectedTab = this.tabPrincipal.Tabs["Windows"];
 								MessageBox.Show(this, Messages.Windows_Duplicated_SID, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 								if (this.buttonWindowsAccountBrowse.CanFocus) this.buttonWindowsAccountBrowse.Focus();
 								return false;
 
-							case Credential.ItemTypeEnum.Scanned:
+							case Credential.ItemTypeEnum.ScannedCredential:
 								this.tabPrincipal.SelectedTab = this.tabPrincipal.Tabs["Scanner"];
 								MessageBox.Show(this, Messages.Scanner_Duplicated_Data, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 								if (this.buttonScannerScan.CanFocus) this.buttonScannerScan.Focus();

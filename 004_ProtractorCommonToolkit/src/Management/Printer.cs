@@ -17,7 +17,10 @@ namespace Protractor.Common.Toolkit.Management {
             Printing = 4,
             Warmup = 5,
             Stopped = 6,
-            Offline = 7
+            Offline = 7,
+            Ready = Idle,
+            WarmingUp = Warmup,
+            StoppedPrinting = Stopped
         }
 
         private volatile bool _default;

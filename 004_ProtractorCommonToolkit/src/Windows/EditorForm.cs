@@ -33,6 +33,13 @@ namespace Protractor.Common.Toolkit.Windows
             base.OnFormClosed(e);
         }
 
+        /// <summary>
+        /// Sets up the form's display; derived forms call it when they load.
+        /// </summary>
+        protected virtual void InitializeUI()
+        {
+        }
+
         protected virtual void RestoreFormState()
         {
             _persistentFormState.RestoreFormState(PersistentFormStateArea);

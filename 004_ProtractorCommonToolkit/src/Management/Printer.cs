@@ -259,6 +259,19 @@ namespace Protractor.Common.Toolkit.Management {
         /// Missing properties fall back to empty strings, false, or Unknown, so a partial WMI row
         /// never leaves a null field.
         /// </summary>
+        /// <summary>
+        /// Reads what the print system reports of the named printer where WMI is missing: a
+        /// valid printer counts as idle.
+        /// </summary>
+        internal void ReadFromPrinterSettings(string name) {
+            lock (this.SyndRoot) {
+                PrinterSettings settings = new PrinterSettings { PrinterName = name };
+                this._name = name;
+                this._default = settings.IsDefaultPrinter;
+                this._status = settings.IsValid ? (int) PrinterStatus.Idle : (int) PrinterStatus.Offline;
+            }
+        }
+
         internal void ReadFromManagmentObject(ManagementObject managementObject) {
             lock (this.SyndRoot) {
                 object v = ManagementHelper.GetPropertyValue(managementObject, "Name");

@@ -69,6 +69,7 @@ namespace Protractor.Common.Toolkit.Management {
             Printer printer = null;
             string name = string.Empty;
             Dictionary2<string, Printer> addingPrinters = new Dictionary2<string, Printer>();
+            try {
             ManagementObjectSearcher printerSearcher = new ManagementObjectSearcher(new ObjectQuery(this._printerQueryString));
             foreach (ManagementObject printerInfo in printerSearcher.Get()) {
                 // ToString on a null Name would throw; the empty check only guards against an
@@ -93,6 +94,16 @@ namespace Protractor.Common.Toolkit.Management {
                     }
                 }
             }
+            }
+            catch (NotImplementedException) {
+                // Without WMI (Mono), the printers come from the print system's list of
+                // installed printers instead.
+                foreach (string installed in System.Drawing.Printing.PrinterSettings.InstalledPrinters) {
+                    printer = new Printer(this);
+                    printer.ReadFromPrinterSettings(installed);
+                    addingPrinters[installed] = printer;
+                }
+            }
             lock (this.SyncRoot) {
                 foreach (Printer p in addingPrinters.Values) {
                     // Checked again because another thread may have added the same name since the
@@ -108,11 +119,16 @@ namespace Protractor.Common.Toolkit.Management {
             // Escapes backslash and quote for WQL, so a name like \\srv\p becomes \\\\srv\\p
             // inside the quotes.
             string toFind = printer.Name.Replace("\\", "\\\\").Replace("'", "\\'");
+            try {
             ManagementObjectSearcher printerSearcher = new ManagementObjectSearcher(new ObjectQuery(this._printerQueryString + " " + string.Format(this._printerFilterString, toFind)));
             foreach (ManagementObject printerInfo in printerSearcher.Get()) {
                 // Only the first match is read; no match leaves the printer's fields unchanged.
                 printer.ReadFromManagmentObject(printerInfo);
                 break;
+            }
+            }
+            catch (NotImplementedException) {
+                printer.ReadFromPrinterSettings(printer.Name);
             }
         }
     }

@@ -903,6 +903,7 @@ namespace Protractor.Connection.Test
                                 , response.StatusCode
                                 , sw.ElapsedMilliseconds);
                 }
+                response.Close();
             }
             catch (Exception ex)
             {
@@ -1056,6 +1057,7 @@ namespace Protractor.Connection.Test
                                 , response.StatusCode
                                 , sw.ElapsedMilliseconds);
                 }
+                response.Close();
             }
             catch (Exception ex)
             {

@@ -5,6 +5,7 @@ using Infragistics.Win.Misc;
 
 using Protractor.Client.ReportManager.i18n;
 using Protractor.Client.ReportManager.Properties;
+using Resources = Protractor.Client.ReportManager.Properties.Resources;
 
 using Protractor.Common.Toolkit.Drawing;
 

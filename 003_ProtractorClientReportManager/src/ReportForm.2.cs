@@ -5,7 +5,6 @@ namespace Protractor.Client.ReportManager
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Infragistics.Documents.Report;
     using Infragistics.Shared;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinDataSource;

@@ -12,8 +12,6 @@ using System.Windows.Forms;
 
 using ICSharpCode.SharpZipLib.Zip;
 
-using Infragistics.Documents.Report;
-using Infragistics.Excel;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.Printing;

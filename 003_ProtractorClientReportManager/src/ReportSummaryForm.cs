@@ -52,7 +52,7 @@ namespace Protractor.Client.ReportManager
         private void ReportSummaryForm_Load(object sender, EventArgs e)
         {
             // The saved form state is restored on Load, before the controls are filled.
-            _persistentFormState.RestoreFormState(Protractor.Common.Toolkit.Windows.PersistentFormState.Area.L);
+            _persistentFormState.RestoreFormState(Protractor.Common.Toolkit.Windows.PersistentFormState.Area.Location);
 
             InitializeUI();
         }

@@ -8,6 +8,7 @@ namespace Protractor.Client.ReportManager.Controls
     using Infragistics.Win.Misc;
     using Protractor.Client.ReportManager.i18n;
     using Protractor.Client.ReportManager.Properties;
+    using Resources = Protractor.Client.ReportManager.Properties.Resources;
 
     /// <summary>
     /// This class provides a man-machine interface to get input from a keyboard scanner.

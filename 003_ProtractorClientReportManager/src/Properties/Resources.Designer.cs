@@ -1386,5 +1386,26 @@ namespace Protractor.Client.ReportManager.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+
+        internal static System.Drawing.Bitmap Folder_Document_16 {
+            get {
+                object obj = ResourceManager.GetObject("Folder_Document_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Recurrence_16 {
+            get {
+                object obj = ResourceManager.GetObject("Recurrence_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap User_Forbidden_16 {
+            get {
+                object obj = ResourceManager.GetObject("User_Forbidden_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinTabControl;
 
 using Protractor.Client.ReportManager.i18n;
 using Protractor.Client.ReportManager.Properties;
+using Resources = Protractor.Client.ReportManager.Properties.Resources;
 using Protractor.Common.Toolkit.Windows;
 using Protractor.Shared.Security;
 

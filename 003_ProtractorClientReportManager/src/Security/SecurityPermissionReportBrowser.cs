@@ -8,6 +8,7 @@ using Protractor.Common.Toolkit.Drawing;
 using Protractor.Common.Toolkit.Windows;
 using Protractor.Shared.Security;
 using Protractor.Client.ReportManager.Properties;
+using Resources = Protractor.Client.ReportManager.Properties.Resources;
 using Protractor.Server.ReportServer.Shared;
 
 namespace Protractor.Client.ReportManager.Security

@@ -35,7 +35,7 @@ namespace Protractor.Client.ReportManager.Security
 			reportParameter.SubType = "LocationID";
 
 			ReportParameter parameter = reportParameter;
-			NameValuePairs parameterValues = ProtractorReportAPI.GetParameterValues((IWin32Window)this, Guid.Empty, parameter);
+			NameValuePairs parameterValues = ProtractorReportAPI.GetParameterValues(this, Guid.Empty, parameter);
 
 			// The list is cleared before the null check, so a failed lookup leaves it empty and
 			// IsValidTargetSelected returns false.

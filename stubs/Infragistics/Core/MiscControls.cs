@@ -143,7 +143,10 @@ namespace Infragistics.Win.Misc
                 a.ApplyTo(this, font);
                 font = a.FontFor(font);
                 if (a.ImageObject != null)
+                {
                     Image = a.ImageObject;
+                    TextImageRelation = string.IsNullOrEmpty(Text) ? TextImageRelation.Overlay : TextImageRelation.ImageBeforeText;
+                }
                 if (a.ImageHAlign != HAlign.Default)
                     ImageAlign = a.ImageHAlign == HAlign.Left ? ContentAlignment.MiddleLeft : a.ImageHAlign == HAlign.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter;
                 TextAlign = a.TextAlign(TextAlign);

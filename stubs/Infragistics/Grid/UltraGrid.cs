@@ -51,6 +51,7 @@ namespace Infragistics.Win.UltraWinGrid
             _scrollRegion = new RowScrollRegion(this);
 
             _view = new GridView();
+            _view.Owner = this;
             _view.Dock = DockStyle.Fill;
             _view.VirtualMode = true;
             _view.ReadOnly = true;
@@ -304,20 +305,7 @@ namespace Infragistics.Win.UltraWinGrid
                 _summaryPadding = SummaryPadding();
                 ShowGroupByBox(band);
 
-                if (_view.CurrentCell != null && _selected.Rows.List.Count == 0) _view.CurrentCell = null;
-                _view.ClearSelection();
-                List<UltraGridRow> stillShown = new List<UltraGridRow>();
-                for (int i = 0; i < _lines.Count; i++)
-                {
-                    Line line = _lines[i];
-                    if (line.Row != null && line.Kind != LineKind.GroupSummary && _selected.Rows.List.Contains(line.Row))
-                    {
-                        _view.Rows[i].Selected = true;
-                        stillShown.Add(line.Row);
-                    }
-                }
-                _selected.Rows.List.Clear();
-                _selected.Rows.List.AddRange(stillShown);
+                ShowSelection();
             }
             finally
             {
@@ -563,6 +551,12 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnViewSelectionChanged(object sender, EventArgs e)
         {
             if (_syncingView) return;
+            if (_view.UserActions == 0)
+            {
+                // The view moved its selection by itself (binding, focus): show the grid's own again.
+                if (IsHandleCreated && !IsDisposed) BeginInvoke(new MethodInvoker(ShowSelection));
+                return;
+            }
             List<UltraGridRow> rows = new List<UltraGridRow>();
             foreach (DataGridViewRow viewRow in _view.SelectedRows)
             {
@@ -573,6 +567,34 @@ namespace Infragistics.Win.UltraWinGrid
             rows.Sort((a, b) => IndexOfLine(a).CompareTo(IndexOfLine(b)));
             _selected.Rows.List.Clear();
             _selected.Rows.List.AddRange(rows);
+        }
+
+        /// <summary>Selects in the view the selected rows still shown; the others leave the selection.</summary>
+        private void ShowSelection()
+        {
+            bool syncing = _syncingView;
+            _syncingView = true;
+            try
+            {
+                if (_view.CurrentCell != null && _selected.Rows.List.Count == 0) _view.CurrentCell = null;
+                _view.ClearSelection();
+                List<UltraGridRow> stillShown = new List<UltraGridRow>();
+                for (int i = 0; i < _lines.Count; i++)
+                {
+                    Line line = _lines[i];
+                    if (line.Row != null && line.Kind != LineKind.GroupSummary && _selected.Rows.List.Contains(line.Row))
+                    {
+                        _view.Rows[i].Selected = true;
+                        stillShown.Add(line.Row);
+                    }
+                }
+                _selected.Rows.List.Clear();
+                _selected.Rows.List.AddRange(stillShown);
+            }
+            finally
+            {
+                _syncingView = syncing;
+            }
         }
 
         private int IndexOfLine(UltraGridRow row)
@@ -657,9 +679,27 @@ namespace Infragistics.Win.UltraWinGrid
             base.Dispose(disposing);
         }
 
+        /// <summary>A DataGridView whose selection counts only when the user makes it (mouse or keys).</summary>
         private sealed class GridView : DataGridView
         {
             internal GridView() { DoubleBuffered = true; }
+
+            internal UltraGrid Owner;
+            internal int UserActions;
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                UserActions++;
+                try { base.OnMouseDown(e); }
+                finally { UserActions--; }
+            }
+
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                UserActions++;
+                try { return base.ProcessDataGridViewKey(e); }
+                finally { UserActions--; }
+            }
         }
     }
 

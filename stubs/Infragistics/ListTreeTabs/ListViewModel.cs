@@ -275,8 +275,7 @@ namespace Infragistics.Win.UltraWinListView
 
         public void Clear()
         {
-            foreach (UltraListViewItem item in Snapshot)
-                owner.SetSelected(item, false);
+            owner.ClearSelection();
         }
 
         public IEnumerator GetEnumerator()

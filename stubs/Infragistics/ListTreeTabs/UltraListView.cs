@@ -328,12 +328,39 @@ namespace Infragistics.Win.UltraWinListView
 
         internal void SetSelected(UltraListViewItem item, bool selected)
         {
+            if (item.IsSelected == selected)
+                return;
+            if (selected && ItemSettings.SelectionType == SelectionType.Single)
+            {
+                foreach (UltraListViewItem other in Items.List)
+                    Select(other, false);
+            }
+            Select(item, selected);
+            ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));
+        }
+
+        internal void ClearSelection()
+        {
+            bool changed = false;
+            foreach (UltraListViewItem item in Items.List)
+                changed |= Select(item, false);
+            if (changed)
+                ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));
+        }
+
+        private bool Select(UltraListViewItem item, bool selected)
+        {
+            if (item.IsSelected == selected)
+                return false;
             item.IsSelected = selected;
             ListViewItem native;
             if (natives.TryGetValue(item, out native))
+            {
+                syncing = true;
                 native.Selected = selected;
-            if (!IsHandleCreated)
-                ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));
+                syncing = false;
+            }
+            return true;
         }
 
         private void SyncSelectionFromList()

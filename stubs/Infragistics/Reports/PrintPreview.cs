@@ -295,11 +295,11 @@ namespace Infragistics.Win.Printing
         private Rectangle ThumbnailBounds(PreviewPageInfo[] pages, int index)
         {
             int width = Math.Max(ClientSize.Width - 2 * Gap, 10), top = Gap;
-            for (int i = 0; i < index; i++) top += Height(pages[i], width) + Gap + Font.Height;
-            return new Rectangle(Gap, top, width, Height(pages[index], width));
+            for (int i = 0; i < index; i++) top += ThumbnailHeight(pages[i], width) + Gap + Font.Height;
+            return new Rectangle(Gap, top, width, ThumbnailHeight(pages[index], width));
         }
 
-        private static int Height(PreviewPageInfo page, int width) { return width * page.PhysicalSize.Height / Math.Max(page.PhysicalSize.Width, 1); }
+        private static int ThumbnailHeight(PreviewPageInfo page, int width) { return width * page.PhysicalSize.Height / Math.Max(page.PhysicalSize.Width, 1); }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {

@@ -21,6 +21,10 @@ namespace Protractor.AutoUpdater.Shared {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.protractor.example/ProtractorNET/Data")]
     public class PackageManifest : System.IComparable, System.IComparable<PackageManifest>, System.ICloneable
     {
+		/// <summary>
+		///XML namespace of the manifest types
+		///</summary>
+		public const string XmlNamespace = "http://www.protractor.example/ProtractorNET/Data";
 		
 		#region Constructor
 		public PackageManifest()

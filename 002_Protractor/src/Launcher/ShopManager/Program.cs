@@ -149,7 +149,7 @@ namespace Protractor.Launcher.ShopManager
 		#endregion
 		#region Internal Data Members
 
-		public static string ApplicationDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), Properties.Settings.Default.ApplicationDataRoot);
+		public static string ApplicationDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), Properties.Settings.Default.ApplicationDataRoot.Replace('\\', Path.DirectorySeparatorChar));
 		public static string ApplicationType = string.Empty;
 
 		#endregion

@@ -170,7 +170,7 @@ namespace Protractor.Launcher.ShopManager.Helper
                 update_progress_form.TargetPath = targetPath;
                 update_progress_form.Logger = logger;
                 update_progress_form.ShowDialog();
-                if (update_progress_form.ReturnCode == (int)ProductUpdater.ReturnCodes.NoErrors)
+                if (update_progress_form.ReturnCode == ReturnCodes.OK)
                 {
                     successful = true;
                 }
@@ -184,7 +184,7 @@ namespace Protractor.Launcher.ShopManager.Helper
                 product_updater.TargetPath = targetPath;
                 product_updater.Logger = logger;
                 product_updater.Update();
-                if (product_updater.ReturnCode == (int)ProductUpdater.ReturnCodes.NoErrors)
+                if (product_updater.ReturnCode == ReturnCodes.OK)
                 {
                     successful = true;
                 }

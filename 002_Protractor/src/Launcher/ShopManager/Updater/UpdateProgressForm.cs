@@ -21,7 +21,7 @@ namespace Protractor.Launcher.ShopManager.Updater
 		{ get; set; }
 
 		public int ReturnCode
-		{ get; }
+		{ get; private set; }
 		#endregion
 
 		public UpdateProgressForm()
@@ -73,6 +73,7 @@ namespace Protractor.Launcher.ShopManager.Updater
 
 			if (errorCode != 0)
 			{
+				this.ReturnCode = errorCode;
 				if (ShowConfirmation)
 					MessageBox.Show(this, string.Format("Automatic update failed!\n\n{1} ({0})", errorCode, message), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 

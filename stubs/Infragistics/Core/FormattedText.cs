@@ -210,13 +210,13 @@ namespace Infragistics.Win.UltraWinToolTip
         /// <summary>The form or control whose controls get tooltips.</summary>
         public object ContainingControl { get; set; }
 
+        private ToolTipDisplayStyle displayStyle;
+
         public ToolTipDisplayStyle DisplayStyle
         {
-            get { return toolTip.IsBalloon ? ToolTipDisplayStyle.BalloonTip : displayStyle; }
+            get { return displayStyle; }
             set { displayStyle = value; toolTip.IsBalloon = value == ToolTipDisplayStyle.BalloonTip; }
         }
-
-        private ToolTipDisplayStyle displayStyle;
 
         public void SetUltraToolTip(object control, UltraToolTipInfo info)
         {

@@ -65,6 +65,8 @@ namespace Infragistics.Win.Misc
         {
             SetStyle(ControlStyles.Selectable, false);
             TabStop = false;
+            // Labels show the background (a group box's gradient, say) of what they sit on.
+            BackColor = Color.Transparent;
         }
 
         /// <summary>Space between the border and the text.</summary>
@@ -237,7 +239,15 @@ namespace Infragistics.Win.Misc
 
         private void ApplyAppearance()
         {
-            appearance.Peek?.ApplyTo(this);
+            // The background is painted inside the border (see OnPaint); the rest applies as usual.
+            Appearance a = appearance.Peek;
+            if (a != null)
+            {
+                if (!a.ForeColor.IsEmpty)
+                    ForeColor = a.ForeColor;
+                if (a.Cursor != null)
+                    Cursor = a.Cursor;
+            }
             PerformLayout();
             Invalidate();
         }
@@ -279,9 +289,10 @@ namespace Infragistics.Win.Misc
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            appearance.Peek?.PaintBackground(e.Graphics, ClientRectangle, Enabled);
             Font headerFont = HeaderFont;
             int header = HeaderHeight;
+            int inside = HasBorder ? header / 2 : 0;
+            appearance.Peek?.PaintBackground(e.Graphics, new Rectangle(0, inside, Width, Height - inside), Enabled);
             Size textSize = string.IsNullOrEmpty(Text) ? Size.Empty : TextRenderer.MeasureText(Text, headerFont);
             if (HasBorder)
             {

@@ -225,10 +225,11 @@ namespace Infragistics.Win.UltraWinEditors
             a.ApplyTo(combo, Font);
         }
 
-        protected override void OnBackColorChanged(EventArgs e)
+        /// <summary>Set explicitly, the colour goes to the combo box; else it keeps the window colour.</summary>
+        public override Color BackColor
         {
-            base.OnBackColorChanged(e);
-            combo.BackColor = BackColor;
+            get { return base.BackColor; }
+            set { base.BackColor = value; combo.BackColor = value; }
         }
 
         protected override void OnEnabledChanged(EventArgs e)
@@ -257,6 +258,7 @@ namespace Infragistics.Win.UltraWinEditors
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
             appearance = new AppearanceSlot(() => { appearance.Peek?.ApplyTo(this); Invalidate(); });
             valueList.ValueListItems.Changed += (s, e) => Rebuild();
+            BackColor = Color.Transparent;
         }
 
         public event EventHandler ValueChanged;
@@ -392,6 +394,11 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraCheckEditor : CheckBox, ISupportInitialize
     {
         private UIElementButtonStyle buttonStyle;
+
+        public UltraCheckEditor()
+        {
+            BackColor = Color.Transparent;
+        }
 
         public DefaultableBoolean UseOsThemes { get; set; }
         public bool UseMnemonics { get { return UseMnemonic; } set { UseMnemonic = value; } }

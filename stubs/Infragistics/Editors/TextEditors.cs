@@ -61,16 +61,15 @@ namespace Infragistics.Win.UltraWinEditors
             if (a == null)
                 return;
             a.ApplyTo(Box, Font);
-            if (!a.BackColor.IsEmpty && a.BackColor.A == 255)
-                BackColor = a.BackColor;
             ContentAlignment align = a.TextAlign(ContentAlignment.MiddleLeft);
             Box.TextAlign = ((int)align & 0x444) != 0 ? HorizontalAlignment.Right : ((int)align & 0x222) != 0 ? HorizontalAlignment.Center : HorizontalAlignment.Left;
         }
 
-        protected override void OnBackColorChanged(EventArgs e)
+        /// <summary>Set explicitly, the colour goes to the text box; else the box keeps the window colour.</summary>
+        public override Color BackColor
         {
-            base.OnBackColorChanged(e);
-            Box.BackColor = BackColor;
+            get { return base.BackColor; }
+            set { base.BackColor = value; Box.BackColor = value; }
         }
 
         protected override void OnGotFocus(EventArgs e)

@@ -88,17 +88,18 @@ namespace Infragistics.Win.UltraWinCalcManager
                 column.FormulaErrors.Clear();
             }
 
+            Dictionary<string, UltraGridColumn> byKey = new Dictionary<string, UltraGridColumn>(StringComparer.OrdinalIgnoreCase);
+            foreach (UltraGridColumn column in band.Columns.List) byKey[column.Key] = column;
             foreach (UltraDataRow row in dataBand.Rows.List)
             {
-                RowEvaluation evaluation = new RowEvaluation(band, dataBand, row, parsed);
+                RowEvaluation evaluation = new RowEvaluation(byKey, row, parsed);
                 foreach (UltraGridColumn column in formulaColumns)
                 {
                     object value;
                     try { value = evaluation.Value(column); }
                     catch (Exception) { value = null; column.FormulaErrors.Add(row); }
-                    int index = dataBand.Columns.IndexOf(column.Key);
-                    if (index < 0) continue;
-                    UltraDataColumn dataColumn = dataBand.Columns[index];
+                    UltraDataColumn dataColumn = column.DataColumn;
+                    if (dataColumn == null || dataColumn.Band != dataBand) continue;
                     try { value = Values.ConvertTo(value, dataColumn.DataType); }
                     catch (Exception) { value = null; column.FormulaErrors.Add(row); }
                     row.SetValue(dataColumn, value, false);
@@ -110,17 +111,15 @@ namespace Infragistics.Win.UltraWinCalcManager
         /// <summary>The formula values of one row; a formula column that another names is worked out first.</summary>
         private sealed class RowEvaluation
         {
-            private readonly UltraGridBand _band;
-            private readonly UltraDataBand _dataBand;
+            private readonly Dictionary<string, UltraGridColumn> _columns;
             private readonly UltraDataRow _row;
             private readonly Dictionary<UltraGridColumn, FormulaNode> _parsed;
             private readonly Dictionary<UltraGridColumn, object> _done = new Dictionary<UltraGridColumn, object>();
             private readonly HashSet<UltraGridColumn> _busy = new HashSet<UltraGridColumn>();
 
-            internal RowEvaluation(UltraGridBand band, UltraDataBand dataBand, UltraDataRow row, Dictionary<UltraGridColumn, FormulaNode> parsed)
+            internal RowEvaluation(Dictionary<string, UltraGridColumn> columns, UltraDataRow row, Dictionary<UltraGridColumn, FormulaNode> parsed)
             {
-                _band = band;
-                _dataBand = dataBand;
+                _columns = columns;
                 _row = row;
                 _parsed = parsed;
             }
@@ -131,10 +130,7 @@ namespace Infragistics.Win.UltraWinCalcManager
                 if (_done.TryGetValue(column, out value)) return value;
                 FormulaNode node;
                 if (!_parsed.TryGetValue(column, out node))
-                {
-                    int index = _dataBand.Columns.IndexOf(column.Key);
-                    return index < 0 ? null : _row.GetValue(_dataBand.Columns[index]);
-                }
+                    return column.DataColumn != null && column.DataColumn.Band == _row.Band ? _row.GetValue(column.DataColumn) : null;
                 if (node == null) throw new FormulaError("#SYNTAX");
                 if (!_busy.Add(column)) throw new FormulaError("#CIRCULAR");
                 value = node(Reference);
@@ -145,9 +141,9 @@ namespace Infragistics.Win.UltraWinCalcManager
 
             private object Reference(string key)
             {
-                int index = _band.Columns.IndexOf(key);
-                if (index < 0) throw new FormulaError("#REF!");
-                return Value(_band.Columns.List[index]);
+                UltraGridColumn column;
+                if (!_columns.TryGetValue(key, out column)) throw new FormulaError("#REF!");
+                return Value(column);
             }
         }
     }

@@ -205,6 +205,7 @@ namespace Infragistics.Win.UltraWinGrid
                     column.Header.VisiblePosition = nextPosition++;
                 }
                 column.DataType = dataColumn.DataType;
+                column.DataColumn = dataColumn;
                 columns.Add(column);
             }
             foreach (UltraGridColumn removed in band.Columns.List)

@@ -310,6 +310,9 @@ namespace Infragistics.Win.UltraWinGrid
         private Appearance _cellAppearance;
         private DefaultableBoolean _cellMultiLine;
 
+        /// <summary>The bound data column with this key, set when the grid takes in the data source's columns.</summary>
+        internal Infragistics.Win.UltraWinDataSource.UltraDataColumn DataColumn;
+
         /// <summary>The data rows whose formula for this column failed at the last calculation.</summary>
         internal readonly HashSet<Infragistics.Win.UltraWinDataSource.UltraDataRow> FormulaErrors = new HashSet<Infragistics.Win.UltraWinDataSource.UltraDataRow>();
 

@@ -135,8 +135,14 @@ namespace Infragistics.Win.UltraWinGrid
             if (column == null) return null;
             if (IsGroupByRow) return column == GroupColumn ? GroupValue : null;
             UltraDataRow dataRow = (UltraDataRow)ListObject;
-            int index = dataRow.Band.Columns.IndexOf(column.Key);
-            return index < 0 ? null : dataRow.GetValue(dataRow.Band.Columns[index]);
+            UltraDataColumn dataColumn = column.DataColumn;
+            if (dataColumn == null || dataColumn.Band != dataRow.Band)
+            {
+                int index = dataRow.Band.Columns.IndexOf(column.Key);
+                if (index < 0) return null;
+                dataColumn = dataRow.Band.Columns[index];
+            }
+            return dataRow.GetValue(dataColumn);
         }
     }
 

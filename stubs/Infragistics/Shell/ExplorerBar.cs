@@ -480,7 +480,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
                 if (group == selected)
                     afterSelected = true;
             }
-            overflow.Visible = navigationPane && ShowOverflow(selected);
+            overflow.Visible = navigationPane && !collapsed && ShowOverflow(selected);
             order.Add(overflow);
             order.AddRange(bottom);
             order.AddRange(top);

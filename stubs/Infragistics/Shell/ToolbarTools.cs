@@ -350,7 +350,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class GalleryToolItemSettings
     {
-        public Appearance Appearance { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
     }
 
     public class GalleryToolItem

@@ -103,12 +103,19 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            if (toolbarsManager != null && dockedPosition == DockedPosition.Top)
+                toolbarsManager.OnRibbonAreaResized(Width);
+        }
+
         public int InitialResizeAreaExtent { get; set; }
     }
 
     public class UltraToolbarsManager : Component, ISupportInitialize, IToolsOwner
     {
-        private const int TabRowHeight = 25, GroupAreaHeight = 92, GroupCaptionHeight = 16;
+        private const int TabRowHeight = 25, GroupAreaHeight = 100, GroupCaptionHeight = 16;
 
         /// <summary>Managers by the form they dock in, so an MDI child finds its parent's and the parent the active child's.</summary>
         private static readonly Dictionary<Form, UltraToolbarsManager> managers = new Dictionary<Form, UltraToolbarsManager>();
@@ -118,7 +125,8 @@ namespace Infragistics.Win.UltraWinToolbars
         private UltraToolbarsManager mergedChild;
         private ContextMenuStrip popupMenu;
         private bool initializing, buildPending, buildQueued, hideToolbars, disposed;
-        private int updateDepth;
+        private int updateDepth, preferredRibbonWidth;
+        private bool shrunk;
 
         public UltraToolbarsManager()
         {
@@ -311,6 +319,13 @@ namespace Infragistics.Win.UltraWinToolbars
             Ribbon.Invalidate();
         }
 
+        /// <summary>Builds the ribbon again when its groups start or stop fitting the width.</summary>
+        internal void OnRibbonAreaResized(int width)
+        {
+            if (preferredRibbonWidth > 0 && shrunk != preferredRibbonWidth > width)
+                RequestBuild();
+        }
+
         internal void RaiseToolClick(ToolBase tool)
         {
             StateButtonTool state = tool as StateButtonTool;
@@ -363,7 +378,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     control.Dispose();
                 if (area.DockedPosition == DockedPosition.Top && Ribbon.Visible && !hideToolbars)
                 {
-                    Control view = BuildRibbon();
+                    Control view = BuildRibbon(area.Width);
                     area.Height = view.Height;
                     view.Dock = DockStyle.Fill;
                     area.Controls.Add(view);
@@ -375,7 +390,7 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        private Control BuildRibbon()
+        private Control BuildRibbon(int availableWidth)
         {
             Panel view = new Panel();
             ToolStrip header = new ToolStrip();
@@ -436,8 +451,26 @@ namespace Infragistics.Win.UltraWinToolbars
                 FlowLayoutPanel groups = new FlowLayoutPanel();
                 groups.Dock = DockStyle.Fill;
                 groups.WrapContents = false;
+                // Tools take their preferred ribbon size, or their minimum size when the groups would not fit.
+                int width = 0;
                 foreach (RibbonGroup group in selected.Groups)
-                    groups.Controls.Add(CreateGroupBox(group));
+                {
+                    Control box = CreateGroupBox(group, false);
+                    width += box.Width + box.Margin.Horizontal;
+                    groups.Controls.Add(box);
+                }
+                shrunk = width > availableWidth;
+                preferredRibbonWidth = width;
+                if (shrunk)
+                {
+                    Control[] preferred = new Control[groups.Controls.Count];
+                    groups.Controls.CopyTo(preferred, 0);
+                    groups.Controls.Clear();
+                    foreach (Control box in preferred)
+                        box.Dispose();
+                    foreach (RibbonGroup group in selected.Groups)
+                        groups.Controls.Add(CreateGroupBox(group, true));
+                }
                 view.Controls.Add(groups);
                 height += GroupAreaHeight;
             }
@@ -446,32 +479,54 @@ namespace Infragistics.Win.UltraWinToolbars
             return view;
         }
 
-        /// <summary>One ribbon group: a tool strip of its tools over its caption, with the dialog launcher if it has one.</summary>
-        private Control CreateGroupBox(RibbonGroup group)
+        /// <summary>
+        /// One ribbon group over its caption (with the dialog launcher if it has one): its tools in
+        /// columns of tool strips, a large tool alone in its column, up to three smaller ones stacked.
+        /// </summary>
+        private Control CreateGroupBox(RibbonGroup group, bool minimumSizes)
         {
-            ToolStrip strip = new ToolStrip();
-            strip.GripStyle = ToolStripGripStyle.Hidden;
-            strip.CanOverflow = false;
-            strip.Dock = DockStyle.None;
+            List<ToolStrip> columns = new List<ToolStrip>();
+            ToolStrip column = null;
             foreach (ToolBase tool in group.Tools)
             {
-                if (tool.InstanceProps.IsFirstInGroup && strip.Items.Count > 0)
-                    strip.Items.Add(new ToolStripSeparator());
-                strip.Items.Add(CreateItem(tool, false, tool.InstanceProps.PreferredSizeOnRibbon == RibbonToolSize.Large, false));
+                RibbonToolSize size = minimumSizes && tool.InstanceProps.MinimumSizeOnRibbon != RibbonToolSize.Default
+                    ? tool.InstanceProps.MinimumSizeOnRibbon : tool.InstanceProps.PreferredSizeOnRibbon;
+                bool large = size == RibbonToolSize.Large;
+                if (large || column == null || column.Items.Count == 3 || tool.InstanceProps.IsFirstInGroup)
+                {
+                    column = new ToolStrip();
+                    column.GripStyle = ToolStripGripStyle.Hidden;
+                    column.CanOverflow = false;
+                    column.Dock = DockStyle.None;
+                    column.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+                    columns.Add(column);
+                }
+                ToolStripItem item = CreateItem(tool, false, large, false);
+                if (size == RibbonToolSize.ImageOnly && item.Image != null)
+                    item.DisplayStyle = ToolStripItemDisplayStyle.Image;
+                column.Items.Add(item);
+                if (large)
+                    column = null;
+            }
+            int stripHeight = GroupAreaHeight - GroupCaptionHeight - 8;
+            int x = 0;
+            foreach (ToolStrip strip in columns)
+            {
+                int stripWidth = strip.GetPreferredSize(Size.Empty).Width;
+                strip.AutoSize = false;
+                strip.SetBounds(x, 0, stripWidth, stripHeight);
+                x += stripWidth;
             }
             Label caption = new Label();
             caption.Text = group.Caption;
             caption.TextAlign = ContentAlignment.MiddleCenter;
-            int width = Math.Max(strip.GetPreferredSize(Size.Empty).Width, TextRenderer.MeasureText(group.Caption ?? string.Empty, caption.Font).Width + 24);
-            int stripHeight = GroupAreaHeight - GroupCaptionHeight - 8;
-            strip.AutoSize = false;
-            strip.SetBounds(0, 0, width, stripHeight);
+            int width = Math.Max(x, TextRenderer.MeasureText(group.Caption ?? string.Empty, caption.Font).Width + 24);
             caption.SetBounds(0, stripHeight, width, GroupCaptionHeight);
 
             Panel box = new Panel();
             box.BorderStyle = BorderStyle.FixedSingle;
             box.Size = new Size(width + 2, stripHeight + GroupCaptionHeight + 2);
-            box.Controls.Add(strip);
+            box.Controls.AddRange(columns.ToArray());
             box.Controls.Add(caption);
             if (!string.IsNullOrEmpty(group.DialogBoxLauncherKey))
             {

@@ -62,7 +62,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BandEventArgs : EventArgs
     {
-        public BandEventArgs(UltraGridBand band) { Band = band; }
+        internal BandEventArgs(UltraGridBand band) { Band = band; }
         internal UltraGridBand Band { get; private set; }
     }
 
@@ -70,6 +70,8 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeColumnChooserDisplayedEventArgs : EventArgs
     {
+        internal BeforeColumnChooserDisplayedEventArgs() { }
+
         public bool Cancel { get; set; }
     }
 

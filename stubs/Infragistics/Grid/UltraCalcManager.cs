@@ -74,6 +74,7 @@ namespace Infragistics.Win.UltraWinCalcManager
         internal void Calculate(UltraGrid grid)
         {
             _dirty.Remove(grid);
+            grid.EnsureColumns();
             UltraDataBand dataBand = grid.BoundDataBand;
             if (dataBand == null || grid.DisplayLayout.Bands.List.Count == 0) return;
             UltraGridBand band = grid.DisplayLayout.Bands.List[0];
@@ -100,7 +101,7 @@ namespace Infragistics.Win.UltraWinCalcManager
                     catch (Exception) { value = null; column.FormulaErrors.Add(row); }
                     UltraDataColumn dataColumn = column.DataColumn;
                     if (dataColumn == null || dataColumn.Band != dataBand) continue;
-                    try { value = Values.ConvertTo(value, dataColumn.DataType); }
+                    try { value = FormulaValues.ConvertTo(value, dataColumn.DataType); }
                     catch (Exception) { value = null; column.FormulaErrors.Add(row); }
                     row.SetValue(dataColumn, value, false);
                 }
@@ -199,7 +200,7 @@ namespace Infragistics.Win.UltraWinCalcManager
                 FormulaNode l = left, r = Concatenation();
                 left = f =>
                 {
-                    int c = Values.Compare(l(f), r(f));
+                    int c = FormulaValues.Compare(l(f), r(f));
                     switch (op)
                     {
                         case "<=": return c <= 0;
@@ -219,7 +220,7 @@ namespace Infragistics.Win.UltraWinCalcManager
             while (Take("&"))
             {
                 FormulaNode l = left, r = Additive();
-                left = f => Values.ToText(l(f)) + Values.ToText(r(f));
+                left = f => FormulaValues.ToText(l(f)) + FormulaValues.ToText(r(f));
             }
             return left;
         }
@@ -229,8 +230,8 @@ namespace Infragistics.Win.UltraWinCalcManager
             FormulaNode left = Term();
             while (true)
             {
-                if (Take("+")) { FormulaNode l = left, r = Term(); left = f => Values.Add(l(f), r(f), 1); }
-                else if (Take("-")) { FormulaNode l = left, r = Term(); left = f => Values.Add(l(f), r(f), -1); }
+                if (Take("+")) { FormulaNode l = left, r = Term(); left = f => FormulaValues.Add(l(f), r(f), 1); }
+                else if (Take("-")) { FormulaNode l = left, r = Term(); left = f => FormulaValues.Add(l(f), r(f), -1); }
                 else return left;
             }
         }
@@ -240,15 +241,15 @@ namespace Infragistics.Win.UltraWinCalcManager
             FormulaNode left = Power();
             while (true)
             {
-                if (Take("*")) { FormulaNode l = left, r = Power(); left = f => Values.ToNumber(l(f)) * Values.ToNumber(r(f)); }
+                if (Take("*")) { FormulaNode l = left, r = Power(); left = f => FormulaValues.ToNumber(l(f)) * FormulaValues.ToNumber(r(f)); }
                 else if (Take("/"))
                 {
                     FormulaNode l = left, r = Power();
                     left = f =>
                     {
-                        double divisor = Values.ToNumber(r(f));
+                        double divisor = FormulaValues.ToNumber(r(f));
                         if (divisor == 0) throw new FormulaError("#DIV/0!");
-                        return Values.ToNumber(l(f)) / divisor;
+                        return FormulaValues.ToNumber(l(f)) / divisor;
                     };
                 }
                 else return left;
@@ -261,17 +262,17 @@ namespace Infragistics.Win.UltraWinCalcManager
             while (Take("^"))
             {
                 FormulaNode l = left, r = Unary();
-                left = f => Values.Number(Math.Pow(Values.ToNumber(l(f)), Values.ToNumber(r(f))));
+                left = f => FormulaValues.Number(Math.Pow(FormulaValues.ToNumber(l(f)), FormulaValues.ToNumber(r(f))));
             }
             return left;
         }
 
         private FormulaNode Unary()
         {
-            if (Take("-")) { FormulaNode operand = Unary(); return f => -Values.ToNumber(operand(f)); }
+            if (Take("-")) { FormulaNode operand = Unary(); return f => -FormulaValues.ToNumber(operand(f)); }
             if (Take("+")) return Unary();
             FormulaNode node = Primary();
-            while (Take("%")) { FormulaNode n = node; node = f => Values.ToNumber(n(f)) / 100; }
+            while (Take("%")) { FormulaNode n = node; node = f => FormulaValues.ToNumber(n(f)) / 100; }
             return node;
         }
 
@@ -354,10 +355,10 @@ namespace Infragistics.Win.UltraWinCalcManager
         static FormulaFunctions()
         {
             // Logical
-            _functions["If"] = (a, f) => Values.ToBool(a[0](f)) ? a[1](f) : (a.Length > 2 ? a[2](f) : false);
-            _functions["And"] = (a, f) => Eval(a, f).All(Values.ToBool);
-            _functions["Or"] = (a, f) => Eval(a, f).Any(Values.ToBool);
-            _functions["Not"] = (a, f) => !Values.ToBool(a[0](f));
+            _functions["If"] = (a, f) => FormulaValues.ToBool(a[0](f)) ? a[1](f) : (a.Length > 2 ? a[2](f) : false);
+            _functions["And"] = (a, f) => Eval(a, f).All(FormulaValues.ToBool);
+            _functions["Or"] = (a, f) => Eval(a, f).Any(FormulaValues.ToBool);
+            _functions["Not"] = (a, f) => !FormulaValues.ToBool(a[0](f));
             _functions["True"] = (a, f) => true;
             _functions["False"] = (a, f) => false;
             // Text
@@ -374,9 +375,9 @@ namespace Infragistics.Win.UltraWinCalcManager
             _functions["Trim"] = (a, f) => Regex.Replace(Text(a, f, 0).Trim(), " {2,}", " ");
             _functions["Upper"] = (a, f) => Text(a, f, 0).ToUpper(CultureInfo.CurrentCulture);
             _functions["Lower"] = (a, f) => Text(a, f, 0).ToLower(CultureInfo.CurrentCulture);
-            _functions["Value"] = (a, f) => Values.ToNumber(Text(a, f, 0));
+            _functions["Value"] = (a, f) => FormulaValues.ToNumber(Text(a, f, 0));
             _functions["Len"] = (a, f) => (double)Text(a, f, 0).Length;
-            _functions["Concatenate"] = (a, f) => string.Concat(Eval(a, f).Select(Values.ToText));
+            _functions["Concatenate"] = (a, f) => string.Concat(Eval(a, f).Select(FormulaValues.ToText));
             _functions["Find"] = (a, f) =>
             {
                 string find = Text(a, f, 0), within = Text(a, f, 1);
@@ -395,20 +396,20 @@ namespace Infragistics.Win.UltraWinCalcManager
                 return s.Substring(0, from) + Text(a, f, 3) + s.Substring(Math.Min(s.Length, from + length));
             };
             // Date and time
-            _functions["Year"] = (a, f) => (double)Values.ToDate(a[0](f)).Year;
-            _functions["Month"] = (a, f) => (double)Values.ToDate(a[0](f)).Month;
-            _functions["Day"] = (a, f) => (double)Values.ToDate(a[0](f)).Day;
+            _functions["Year"] = (a, f) => (double)FormulaValues.ToDate(a[0](f)).Year;
+            _functions["Month"] = (a, f) => (double)FormulaValues.ToDate(a[0](f)).Month;
+            _functions["Day"] = (a, f) => (double)FormulaValues.ToDate(a[0](f)).Day;
             _functions["Today"] = (a, f) => DateTime.Today;
             _functions["Now"] = (a, f) => DateTime.Now;
-            _functions["Hour"] = (a, f) => (double)Values.ToTime(a[0](f)).Hours;
-            _functions["Minute"] = (a, f) => (double)Values.ToTime(a[0](f)).Minutes;
-            _functions["Second"] = (a, f) => (double)Values.ToTime(a[0](f)).Seconds;
+            _functions["Hour"] = (a, f) => (double)FormulaValues.ToTime(a[0](f)).Hours;
+            _functions["Minute"] = (a, f) => (double)FormulaValues.ToTime(a[0](f)).Minutes;
+            _functions["Second"] = (a, f) => (double)FormulaValues.ToTime(a[0](f)).Seconds;
             _functions["Date"] = (a, f) => Guard(() => new DateTime(Int(a, f, 0), 1, 1).AddMonths(Int(a, f, 1) - 1).AddDays(Int(a, f, 2) - 1));
-            _functions["DateValue"] = (a, f) => Values.ToDate(Text(a, f, 0)).Date;
+            _functions["DateValue"] = (a, f) => FormulaValues.ToDate(Text(a, f, 0)).Date;
             _functions["Time"] = (a, f) => new TimeSpan(Int(a, f, 0), Int(a, f, 1), Int(a, f, 2));
-            _functions["TimeValue"] = (a, f) => Values.ToTime(Text(a, f, 0));
-            _functions["DateAdd"] = (a, f) => Guard(() => DateAdd(Text(a, f, 0), Values.ToNumber(a[1](f)), Values.ToDate(a[2](f))));
-            _functions["DateDiff"] = (a, f) => Guard(() => DateDiff(Text(a, f, 0), Values.ToDate(a[1](f)), Values.ToDate(a[2](f)),
+            _functions["TimeValue"] = (a, f) => FormulaValues.ToTime(Text(a, f, 0));
+            _functions["DateAdd"] = (a, f) => Guard(() => DateAdd(Text(a, f, 0), FormulaValues.ToNumber(a[1](f)), FormulaValues.ToDate(a[2](f))));
+            _functions["DateDiff"] = (a, f) => Guard(() => DateDiff(Text(a, f, 0), FormulaValues.ToDate(a[1](f)), FormulaValues.ToDate(a[2](f)),
                 a.Length > 3 ? Int(a, f, 3) : 1));
             // Math
             _functions["Int"] = (a, f) => Math.Floor(Num(a, f, 0));
@@ -418,13 +419,13 @@ namespace Infragistics.Win.UltraWinCalcManager
             _functions["Floor"] = (a, f) => Math.Floor(Num(a, f, 0));
             _functions["Mod"] = (a, f) => { double n = Num(a, f, 0), d = NonZero(Num(a, f, 1)); return n - d * Math.Floor(n / d); };
             _functions["Quotient"] = (a, f) => Math.Truncate(Num(a, f, 0) / NonZero(Num(a, f, 1)));
-            _functions["Power"] = (a, f) => Values.Number(Math.Pow(Num(a, f, 0), Num(a, f, 1)));
-            _functions["Sqrt"] = (a, f) => Values.Number(Math.Sqrt(Num(a, f, 0)));
+            _functions["Power"] = (a, f) => FormulaValues.Number(Math.Pow(Num(a, f, 0), Num(a, f, 1)));
+            _functions["Sqrt"] = (a, f) => FormulaValues.Number(Math.Sqrt(Num(a, f, 0)));
             _functions["Product"] = (a, f) => Numbers(a, f).Aggregate(1.0, (x, y) => x * y);
-            _functions["Exp"] = (a, f) => Values.Number(Math.Exp(Num(a, f, 0)));
-            _functions["Ln"] = (a, f) => Values.Number(Math.Log(Positive(Num(a, f, 0))));
-            _functions["Log"] = (a, f) => Values.Number(Math.Log(Positive(Num(a, f, 0)), a.Length > 1 ? Num(a, f, 1) : 10));
-            _functions["Log10"] = (a, f) => Values.Number(Math.Log10(Positive(Num(a, f, 0))));
+            _functions["Exp"] = (a, f) => FormulaValues.Number(Math.Exp(Num(a, f, 0)));
+            _functions["Ln"] = (a, f) => FormulaValues.Number(Math.Log(Positive(Num(a, f, 0))));
+            _functions["Log"] = (a, f) => FormulaValues.Number(Math.Log(Positive(Num(a, f, 0)), a.Length > 1 ? Num(a, f, 1) : 10));
+            _functions["Log10"] = (a, f) => FormulaValues.Number(Math.Log10(Positive(Num(a, f, 0))));
             _functions["Pi"] = (a, f) => Math.PI;
             _functions["Rand"] = (a, f) => { lock (_random) return _random.NextDouble(); };
             _functions["Sum"] = (a, f) => Numbers(a, f).Sum();
@@ -468,8 +469,8 @@ namespace Infragistics.Win.UltraWinCalcManager
         }
 
         private static IEnumerable<object> Eval(FormulaNode[] args, Func<string, object> f) { return args.Select(a => a(f)).ToList(); }
-        private static string Text(FormulaNode[] a, Func<string, object> f, int i) { return Values.ToText(a[i](f)); }
-        private static double Num(FormulaNode[] a, Func<string, object> f, int i) { return Values.ToNumber(a[i](f)); }
+        private static string Text(FormulaNode[] a, Func<string, object> f, int i) { return FormulaValues.ToText(a[i](f)); }
+        private static double Num(FormulaNode[] a, Func<string, object> f, int i) { return FormulaValues.ToNumber(a[i](f)); }
         private static int Int(FormulaNode[] a, Func<string, object> f, int i) { return (int)Math.Truncate(Num(a, f, i)); }
         private static int Clamp(int n, int max) { if (n < 0) throw new FormulaError("#VALUE!"); return Math.Min(n, max); }
         private static double NonZero(double d) { if (d == 0) throw new FormulaError("#DIV/0!"); return d; }
@@ -478,7 +479,7 @@ namespace Infragistics.Win.UltraWinCalcManager
         /// <summary>The arguments that are numbers; empty and text arguments are skipped, as in a spreadsheet.</summary>
         private static double[] Numbers(FormulaNode[] a, Func<string, object> f)
         {
-            return Eval(a, f).Where(v => RowTreeBuilder.IsNumber(v) || v is bool || v is DateTime).Select(Values.ToNumber).ToArray();
+            return Eval(a, f).Where(v => RowTreeBuilder.IsNumber(v) || v is bool || v is DateTime).Select(FormulaValues.ToNumber).ToArray();
         }
 
         private static double Variance(double[] n)
@@ -547,7 +548,7 @@ namespace Infragistics.Win.UltraWinCalcManager
     }
 
     /// <summary>How formula values turn into numbers, text, truth values and dates.</summary>
-    internal static class Values
+    internal static class FormulaValues
     {
         internal static double Number(double d)
         {

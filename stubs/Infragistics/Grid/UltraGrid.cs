@@ -30,13 +30,15 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly RowScrollRegion _scrollRegion;
         private readonly Dictionary<UltraDataRow, UltraGridRow> _rowObjects = new Dictionary<UltraDataRow, UltraGridRow>();
         private List<Line> _lines = new List<Line>();
+        private readonly List<int> _tallRows = new List<int>();
         private object _dataSource;
         private string _dataMember;
         private UltraDataSource _boundSource;
         private UltraCalcManager _calcManager;
         private int _initCount, _updateCount;
         private bool _columnsDirty = true, _refreshPending, _syncingView;
-        private Size _summaryPadding = Size.Empty;
+        private DataGridViewCellStyle _summaryStyle = new DataGridViewCellStyle(), _groupSummaryStyle = new DataGridViewCellStyle(), _errorStyle = new DataGridViewCellStyle();
+        private Font _groupFont;
 
         public event BandEventHandler AfterSortChange;
         public event BeforeColumnChooserDisplayedEventHandler BeforeColumnChooserDisplayed;
@@ -181,15 +183,10 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Gives band 0 one column per column of the bound band, keeping the settings of columns that stay.</summary>
         internal void EnsureColumns()
         {
-            if (!_columnsDirty) return;
-            _columnsDirty = false;
             UltraDataBand dataBand = BoundDataBand;
-            if (dataBand == null) return;
-            if (_layout.Bands.List.Count == 0)
-            {
-                _layout.Bands.Add(new UltraGridBand(dataBand.Key, -1));
-                _columnsDirty = false;
-            }
+            if (!_columnsDirty || dataBand == null) return;
+            if (_layout.Bands.List.Count == 0) _layout.Bands.Add(new UltraGridBand(dataBand.Key, -1));
+            _columnsDirty = false;
             UltraGridBand band = _layout.Bands.List[0];
             List<UltraGridColumn> columns = new List<UltraGridColumn>();
             int nextPosition = 0;
@@ -240,7 +237,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal void RequestDisplayRefresh()
         {
-            if (_initCount > 0 || _updateCount > 0 || _refreshPending || !IsHandleCreated || IsDisposed) return;
+            if (_initCount > 0 || _updateCount > 0 || _refreshPending || !IsHandleCreated || IsDisposed || Disposing) return;
             _refreshPending = true;
             BeginInvoke(new MethodInvoker(RefreshDisplay));
         }
@@ -268,23 +265,22 @@ namespace Infragistics.Win.UltraWinGrid
             _syncingView = true;
             try
             {
-                List<UltraGridColumn> visible = new List<UltraGridColumn>();
-                if (band != null)
-                    foreach (UltraGridColumn column in band.Columns.InVisibleOrder())
-                        if (!column.Hidden) visible.Add(column);
+                List<UltraGridColumn> visible = VisibleColumns(band);
                 ShowColumns(visible, ov);
 
                 _lines = BuildLines(band, ov);
                 int first = _view.FirstDisplayedScrollingRowIndex;
-                _view.RowCount = 0;
-                _view.RowCount = _lines.Count;
+                if (_view.RowCount != _lines.Count) _view.RowCount = _lines.Count;
                 int lineHeight = _view.RowTemplate.Height;
-                for (int i = 0; i < _lines.Count; i++)
+                foreach (int i in _tallRows) if (i < _view.RowCount) _view.Rows[i].Height = lineHeight;
+                _tallRows.Clear();
+                int summaryLines = 1;
+                if (band != null) foreach (SummarySettings s in band.Summaries) summaryLines = Math.Max(summaryLines, s.Lines);
+                for (int i = 0; i < _lines.Count && summaryLines > 1; i++)
                 {
                     if (_lines[i].Kind != LineKind.Summary && _lines[i].Kind != LineKind.GroupSummary) continue;
-                    int lines = 1;
-                    foreach (SummarySettings s in band.Summaries) lines = Math.Max(lines, s.Lines);
-                    _view.Rows[i].Height = lineHeight * lines;
+                    _view.Rows[i].Height = lineHeight * summaryLines;
+                    _tallRows.Add(i);
                 }
                 if (first >= 0 && first < _lines.Count) _view.FirstDisplayedScrollingRowIndex = first;
 
@@ -303,7 +299,12 @@ namespace Infragistics.Win.UltraWinGrid
                 Appearance gridAppearance = _layout.Appearance as Appearance;
                 if (gridAppearance != null && !gridAppearance.BackColor.IsEmpty) _view.BackgroundColor = gridAppearance.BackColor;
 
-                _summaryPadding = SummaryPadding();
+                Size padding = SummaryPadding();
+                _summaryStyle = SummaryStyle(ov.SummaryFooterAppearance, ov.SummaryValueAppearance, padding);
+                _groupSummaryStyle = SummaryStyle(ov.GroupByRowAppearance, ov.GroupBySummaryValueAppearance, padding);
+                _errorStyle = new DataGridViewCellStyle();
+                ApplyStyle(_errorStyle, ov.FormulaErrorAppearance);
+                _groupFont = ov.GroupByRowAppearance.FontFor(Font);
                 ShowGroupByBox(band);
 
                 ShowSelection();
@@ -315,6 +316,23 @@ namespace Infragistics.Win.UltraWinGrid
             _view.Invalidate();
             EventHandler handler = DisplayRefreshed;
             if (handler != null) handler(this, EventArgs.Empty);
+        }
+
+        /// <summary>The shown columns: in VisiblePosition order, or by their x origin in a row layout.</summary>
+        private static List<UltraGridColumn> VisibleColumns(UltraGridBand band)
+        {
+            List<UltraGridColumn> visible = new List<UltraGridColumn>();
+            if (band == null) return visible;
+            foreach (UltraGridColumn column in band.Columns.InVisibleOrder())
+                if (!column.Hidden) visible.Add(column);
+            if (band.RowLayoutStyle != RowLayoutStyle.None)
+            {
+                Dictionary<UltraGridColumn, int> origin = new Dictionary<UltraGridColumn, int>();
+                foreach (UltraGridColumn column in visible) origin[column] = column.RowLayoutColumnInfo.OriginXResolved;
+                List<UltraGridColumn> order = new List<UltraGridColumn>(visible);
+                visible.Sort((x, y) => origin[x] != origin[y] ? origin[x].CompareTo(origin[y]) : order.IndexOf(x).CompareTo(order.IndexOf(y)));
+            }
+            return visible;
         }
 
         private void ShowColumns(List<UltraGridColumn> visible, UltraGridOverride ov)
@@ -401,8 +419,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void ShowGroupByBox(UltraGridBand band)
         {
-            _groupByBox.Visible = _layout.ViewStyleBand == ViewStyleBand.OutlookGroupBy;
-            if (!_groupByBox.Visible) return;
+            bool show = _layout.ViewStyleBand == ViewStyleBand.OutlookGroupBy;
+            _groupByBox.Visible = show;
+            if (!show) return;
             List<string> captions = new List<string>();
             if (band != null)
                 foreach (UltraGridColumn column in band.SortedColumns.List)
@@ -410,6 +429,20 @@ namespace Infragistics.Win.UltraWinGrid
             _groupByBox.Text = captions.Count > 0 ? string.Join("  \u203A  ", captions.ToArray()) : _layout.GroupByBox.Prompt ?? string.Empty;
             _layout.GroupByBox.Appearance.ApplyTo(_groupByBox, Font);
             if (captions.Count == 0) _layout.GroupByBox.PromptAppearance.ApplyTo(_groupByBox, Font);
+        }
+
+        /// <summary>The look of a summary line: the footer (or group-by row) appearance, then the value appearance.</summary>
+        private DataGridViewCellStyle SummaryStyle(Appearance footer, Appearance value, Size padding)
+        {
+            DataGridViewCellStyle style = new DataGridViewCellStyle();
+            style.BackColor = SystemColors.Control;
+            ApplyStyle(style, footer);
+            ApplyStyle(style, value);
+            style.WrapMode = DataGridViewTriState.True;
+            style.Padding = new Padding(padding.Width, padding.Height, padding.Width, padding.Height);
+            style.SelectionBackColor = style.BackColor;
+            style.SelectionForeColor = style.ForeColor.IsEmpty ? SystemColors.ControlText : style.ForeColor;
+            return style;
         }
 
         private void ApplyStyle(DataGridViewCellStyle style, Appearance appearance)
@@ -446,22 +479,10 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (e.RowIndex < 0 || e.RowIndex >= _lines.Count || e.ColumnIndex < 0) return;
             Line line = _lines[e.RowIndex];
-            UltraGridOverride ov = _layout.Override;
-            if (line.Kind == LineKind.Summary || line.Kind == LineKind.GroupSummary)
-            {
-                ApplyStyle(e.CellStyle, line.Kind == LineKind.Summary ? ov.SummaryFooterAppearance : ov.GroupByRowAppearance);
-                ApplyStyle(e.CellStyle, line.Kind == LineKind.Summary ? ov.SummaryValueAppearance : ov.GroupBySummaryValueAppearance);
-                if (e.CellStyle.BackColor.IsEmpty || e.CellStyle.BackColor == _view.DefaultCellStyle.BackColor) e.CellStyle.BackColor = SystemColors.Control;
-                e.CellStyle.WrapMode = DataGridViewTriState.True;
-                e.CellStyle.Padding = new Padding(_summaryPadding.Width, _summaryPadding.Height, _summaryPadding.Width, _summaryPadding.Height);
-                e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
-                e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
-            }
-            else if (line.Kind == LineKind.Data)
-            {
-                UltraGridColumn column = (UltraGridColumn)_view.Columns[e.ColumnIndex].Tag;
-                if (column.FormulaErrors.Contains((UltraDataRow)line.Row.ListObject)) ApplyStyle(e.CellStyle, ov.FormulaErrorAppearance);
-            }
+            if (line.Kind == LineKind.Summary) e.CellStyle.ApplyStyle(_summaryStyle);
+            else if (line.Kind == LineKind.GroupSummary) e.CellStyle.ApplyStyle(_groupSummaryStyle);
+            else if (line.Kind == LineKind.Data && ((UltraGridColumn)_view.Columns[e.ColumnIndex].Tag).FormulaErrors.Contains((UltraDataRow)line.Row.ListObject))
+                e.CellStyle.ApplyStyle(_errorStyle);
         }
 
         /// <summary>Draws a group-by row across the whole row: indent, expansion sign and description.</summary>
@@ -484,7 +505,7 @@ namespace Infragistics.Win.UltraWinGrid
             e.Graphics.DrawLine(SystemPens.ControlText, sign.X + 2, sign.Y + 4, sign.Right - 2, sign.Y + 4);
             if (!row.IsExpanded) e.Graphics.DrawLine(SystemPens.ControlText, sign.X + 4, sign.Y + 2, sign.X + 4, sign.Bottom - 2);
             Rectangle text = new Rectangle(sign.Right + 6, bounds.Y, Math.Max(0, bounds.Right - sign.Right - 6), bounds.Height);
-            TextRenderer.DrawText(e.Graphics, row.Description, appearance.FontFor(Font), text, fore,
+            TextRenderer.DrawText(e.Graphics, row.Description, _groupFont ?? Font, text, fore,
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             using (Pen line = new Pen(_view.GridColor)) e.Graphics.DrawLine(line, bounds.Left, bounds.Bottom - 1, bounds.Right, bounds.Bottom - 1);
         }
@@ -645,6 +666,13 @@ namespace Infragistics.Win.UltraWinGrid
             int next = 0;
             for (int i = 0; i < order.Count && next < shown.Count; i++)
                 if (!order[i].Hidden) order[i] = (UltraGridColumn)shown[next++].Tag;
+            int x = 0;
+            foreach (DataGridViewColumn viewColumn in shown)
+            {
+                RowLayoutColumnInfo info = ((UltraGridColumn)viewColumn.Tag).RowLayoutColumnInfo;
+                if (_layout.Bands.List[0].RowLayoutStyle != RowLayoutStyle.None) info.OriginX = x;
+                x += Math.Max(1, info.SpanX);
+            }
             for (int i = 0; i < order.Count; i++) order[i].Header.VisiblePosition = i;
         }
 

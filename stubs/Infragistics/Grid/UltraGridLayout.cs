@@ -91,8 +91,6 @@ namespace Infragistics.Win.UltraWinGrid
             if (Grid != null) Grid.RequestDisplayRefresh();
         }
 
-        internal bool RowsDirty { get { return _rowsDirty; } }
-
         internal void EnsureRows()
         {
             if (Grid != null) Grid.EnsureColumns();
@@ -108,6 +106,8 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private Appearance _formulaError, _groupByRow, _groupBySummaryValue, _header, _rowAlternate, _row,
             _rowSelector, _selectedRow, _summaryFooter, _summaryFooterCaption, _summaryValue;
+
+        internal UltraGridOverride() { }
 
         public SummaryDisplayAreas SummaryDisplayArea { get; set; }
         public AllowColMoving AllowColMoving { get; set; }
@@ -159,6 +159,8 @@ namespace Infragistics.Win.UltraWinGrid
     public class GroupByBox
     {
         private Appearance _appearance, _promptAppearance;
+
+        internal GroupByBox() { }
 
         public Appearance Appearance { get { return _appearance ?? (_appearance = new Appearance()); } set { _appearance = value; } }
         public Appearance PromptAppearance { get { return _promptAppearance ?? (_promptAppearance = new Appearance()); } set { _promptAppearance = value; } }

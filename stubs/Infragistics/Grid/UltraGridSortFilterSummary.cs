@@ -173,7 +173,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly FilterComparisionOperator _operator = FilterComparisionOperator.Custom;
         private readonly object _compareValue;
 
-        public FilterCondition() { }
+        protected FilterCondition() { }
 
         public FilterCondition(UltraGridColumn column, FilterComparisionOperator comparisionOperator, object compareValue)
         {

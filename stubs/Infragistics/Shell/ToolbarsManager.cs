@@ -513,6 +513,8 @@ namespace Infragistics.Win.UltraWinToolbars
             foreach (ToolStrip strip in columns)
             {
                 int stripWidth = strip.GetPreferredSize(Size.Empty).Width;
+                foreach (ToolStripItem item in strip.Items)
+                    stripWidth = Math.Max(stripWidth, item.GetPreferredSize(Size.Empty).Width + item.Margin.Horizontal + strip.Padding.Horizontal + 16);
                 strip.AutoSize = false;
                 strip.SetBounds(x, 0, stripWidth, stripHeight);
                 x += stripWidth;

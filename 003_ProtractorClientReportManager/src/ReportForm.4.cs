@@ -386,7 +386,7 @@ namespace Protractor.Client.ReportManager
 				// The filtered count is shown only when it is above zero.
 				if (filteredRowCount > 0)
 				{
-					label = string.Format(Messages.Report_Information_Bar_Total_Rows_Filtered, filteredRowCount);
+					label = string.Format(Messages.Report_Information_Bar_Total_Rows_Filtered, filteredRowCount, _reportResultSet.Result.Rows.RowCollection.Count);
 					sb.Append(string.Format("<b>{0}</b> ", System.Web.HttpUtility.HtmlEncode(label)));
 				}
 

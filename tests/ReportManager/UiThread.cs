@@ -20,6 +20,9 @@ namespace Protractor.Tests.ReportManager
             Exception error = null;
             var thread = new Thread(() =>
             {
+                // Under Mono a thread gets its message queue on first use; a timer started before
+                // that is only attached when a window is activated, so make the queue first.
+                Application.DoEvents();
                 try { action(); }
                 catch (Exception ex) { error = ex; }
                 finally

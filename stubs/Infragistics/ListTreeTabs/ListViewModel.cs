@@ -105,7 +105,7 @@ namespace Infragistics.Win.UltraWinListView
             if (subItems != null)
             {
                 foreach (UltraListViewSubItem subItem in subItems)
-                    SubItems.AddPositional(subItem);
+                    SubItems.AddPositional(subItem ?? new UltraListViewSubItem(null, null));
             }
             if (appearance != null)
                 this.appearance.Value = appearance;

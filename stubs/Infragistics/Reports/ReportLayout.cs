@@ -156,12 +156,16 @@ namespace Infragistics.Documents.Reports.Report
             System.Drawing.FontStyle style = (System.Drawing.FontStyle)(int)_font.Style;
             using (var font = new System.Drawing.Font(_font.Name, Math.Max(_font.Size, 0.5f), style, GraphicsUnit.Pixel))
             using (var brush = new SolidBrush(_color))
+            using (var path = new GraphicsPath())
             {
+                // Text as a path: on Mono's printer surface DrawString under the world transform
+                // lands off its place and outside the clip.
                 for (int i = 0; i < _lines.Count; i++)
                 {
                     float width = g.MeasureString(_lines[i], font, PointF.Empty, StringFormat.GenericTypographic).Width;
-                    g.DrawString(_lines[i], font, brush, LineX(width), _origin.Y + i * _lineHeight, StringFormat.GenericTypographic);
+                    path.AddString(_lines[i], font.FontFamily, (int)style, font.Size, new PointF(LineX(width), _origin.Y + i * _lineHeight), StringFormat.GenericTypographic);
                 }
+                g.FillPath(brush, path);
             }
             g.Restore(state);
         }

@@ -594,7 +594,7 @@ namespace Infragistics.Win.UltraWinTree
             }
             ShowExpansionIndicator indicator = Resolve(node, o => o.ShowExpansionIndicator, v => v != ShowExpansionIndicator.Default);
             bool hasChildren = node.Nodes.Count > 0;
-            bool wantsPlaceholder = !hasChildren && (indicator == ShowExpansionIndicator.Always || indicator == ShowExpansionIndicator.CheckOnExpand);
+            bool wantsPlaceholder = !hasChildren && (indicator == ShowExpansionIndicator.Always || indicator == ShowExpansionIndicator.CheckOnExpand || indicator == ShowExpansionIndicator.CheckOnDisplay);
             bool hasPlaceholder = node.Native.Nodes.Count > 0 && node.Native.Nodes[0].Tag == Placeholder;
             if (wantsPlaceholder && !hasPlaceholder)
                 node.Native.Nodes.Add(new TreeNode { Tag = Placeholder });

@@ -1,0 +1,70 @@
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTabControl;
+using Protractor.Client.ReportManager.Security;
+using Xunit;
+
+namespace Protractor.Tests.ReportManager
+{
+    [Collection("ReportManager Online")]
+    public class OnlineLogonTests
+    {
+        private readonly OnlineServer _server;
+
+        public OnlineLogonTests(OnlineServer server)
+        {
+            _server = server;
+        }
+
+        [Fact]
+        public void AWrongPasswordSaysLogonFailedAndTheRetryLogsOn()
+        {
+            string failure = null;
+            Online.Run(_server, null, null, form =>
+            {
+                using (UiThread.Answer(dialog =>
+                {
+                    if (!(dialog is ProtractorLogonForm)) return;
+                    Online.FillLogon(dialog, "admin", "wrong");
+                    Control label = (Control)Online.Get(dialog, "labelErrorMessage");
+                    var timer = new Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        if (label.Text.Length == 0) return;
+                        timer.Stop();
+                        failure = label.Text;
+                        Online.FillLogon(dialog, "admin", "Admin#2026");
+                    };
+                    timer.Start();
+                }))
+                {
+                    Online.Call(form, "DisplayLogonDialog");
+                }
+                Assert.Equal("Administrator", Online.Panel(form, "User"));
+            });
+            Assert.Equal("Logon Failed", failure);
+        }
+
+        [Fact]
+        public void AScannedCardLogsOn()
+        {
+            Online.Run(_server, null, null, form =>
+            {
+                using (UiThread.Answer(dialog =>
+                {
+                    if (!(dialog is ProtractorLogonForm)) return;
+                    var tabs = (UltraTabControl)Online.Get(dialog, "tabLogon");
+                    tabs.SelectedTab = tabs.Tabs["Scanner"];
+                    Control scanner = (Control)Online.Get(dialog, "keyboardScannerInput");
+                    foreach (char c in "SHOP-CARD-0002\r")
+                    {
+                        Online.Call(scanner, "OnKeyPress", new KeyPressEventArgs(c));
+                    }
+                }))
+                {
+                    Online.Call(form, "DisplayLogonDialog");
+                }
+                Assert.Equal("Service Writer", Online.Panel(form, "User"));
+            });
+        }
+    }
+}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Protractor.Client.ReportManager.API;
 
 namespace Protractor.Tests.ReportManager
 {
@@ -82,6 +83,9 @@ namespace Protractor.Tests.ReportManager
             {
                 _timer.Tick += (s, e) =>
                 {
+                    // While a call is under way its wait dialog is up: a person waits for it to
+                    // close before answering it or the dialog under it.
+                    if (Application.OpenForms.OfType<NetworkWaitForm>().Any()) return;
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
                         if (_known.Contains(form) || !form.Visible || !form.Modal) continue;

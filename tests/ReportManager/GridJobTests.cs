@@ -110,6 +110,7 @@ namespace Protractor.Tests.ReportManager
         {
             object[] prices = null;
             int rows = 0;
+            string bar = null;
             ReportRun.WithReport(form =>
             {
                 using (UiThread.Answer(f =>
@@ -124,11 +125,13 @@ namespace Protractor.Tests.ReportManager
                     ReportRun.Invoke(form, "SetFilter");
                 }
                 prices = form.GridReport.DisplayLayout.Rows.Where(r => !r.IsFilteredOut).Select(r => r.GetCellValue(Column(form, "Price"))).ToArray();
+                bar = Field<Infragistics.Win.FormattedLinkLabel.UltraFormattedLinkLabel>(form, "labelInformationBar").Value.ToString();
                 ReportRun.Invoke(form, "ClearFilter");
                 rows = form.GridReport.DisplayLayout.Rows.Count(r => !r.IsFilteredOut);
             });
             Assert.Equal(4, rows);
             Assert.Equal(new object[] { 80m, 60m }, prices);
+            Assert.Contains("Filters : Price &gt; 55", bar);
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace Protractor.Tests.ReportManager
                 }
                 Assert.Equal("Administrator", Online.Panel(form, "User"));
             });
-            Assert.Equal("Logon Failed", failure);
+            Assert.Equal("The user name or password is incorrect.", failure);
         }
 
         [Fact]

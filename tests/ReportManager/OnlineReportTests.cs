@@ -70,7 +70,9 @@ namespace Protractor.Tests.ReportManager
                 Online.Execute(report, "Harbour Road");
 
                 Assert.Equal(new object[] { 1002, 1005 }, Online.Cells(report, "InvoiceNumber"));
-                Assert.Contains("Rows : 2", Online.Get(Online.Get(report, "labelInformationBar"), "Value").ToString());
+                string bar = Online.Get(Online.Get(report, "labelInformationBar"), "Value").ToString();
+                Assert.Contains("Rows : 2", bar);
+                Assert.Matches(@"Last Execution Time Elapsed : \d+(\.\d)? (seconds|milliseconds)<", bar);
             });
         }
 

@@ -18,7 +18,7 @@ namespace Protractor.Tests.ReportManager
         public void OptionsSaveTheChosenLanguage()
         {
             var settings = (ApplicationSettingsProvider)typeof(ReportForm).Assembly.GetType("Protractor.Client.ReportManager.Objects.ApplicationSettings").GetProperty("Provider").GetValue(null);
-            string saved = null;
+            string saved = null, about = null;
             ReportRun.WithReport(report =>
             {
                 settings.SetSetting("ApplicationLocale", "");
@@ -26,6 +26,7 @@ namespace Protractor.Tests.ReportManager
                 {
                     var combo = StartTests.Controls(f).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().First(c => c.Name == "comboLanguage");
                     combo.SelectedItem = combo.Items.Cast<Infragistics.Win.ValueListItem>().First(i => "en-US".Equals(i.DataValue));
+                    about = StartTests.Controls(f).First(c => c.Name == "labelAbout").Text;
                     Button(f, "buttonOK").PerformClick();
                 }))
                 {
@@ -34,6 +35,7 @@ namespace Protractor.Tests.ReportManager
                 saved = (string)settings.GetSetting("ApplicationLocale", typeof(string), null);
             });
             Assert.Equal("en-US", saved);
+            Assert.Equal("Protractor.Net Report Manager version " + typeof(ReportForm).Assembly.GetName().Version, about);
         }
 
         [Fact]

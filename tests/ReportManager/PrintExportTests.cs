@@ -13,12 +13,14 @@ namespace Protractor.Tests.ReportManager
         public void PrintPreviewShowsThePagesOfTheReport()
         {
             int pages = 0;
+            string status = null;
             ReportRun.WithReport(report =>
             {
                 using (UiThread.Answer(f =>
                 {
                     var preview = StartTests.Controls(f).OfType<Infragistics.Win.Printing.UltraPrintPreviewControl>().FirstOrDefault();
                     if (preview != null) pages = preview.PageCount;
+                    status = StartTests.Controls(f).First(c => c.Name == "statusPrintPreview").Text;
                     f.Close();
                 }))
                 {
@@ -26,6 +28,7 @@ namespace Protractor.Tests.ReportManager
                 }
             });
             Assert.True(pages > 0);
+            Assert.Equal("Page 1 of " + pages, status);
         }
 
         [Fact]

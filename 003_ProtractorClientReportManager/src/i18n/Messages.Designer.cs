@@ -51,7 +51,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to process request. Reason: {0}..
+        ///   Looks up a localized string similar to Unable to process request..
         /// </summary>
         internal static string Barcode_Export_Error {
             get {
@@ -60,7 +60,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Barcodes was exported successfully..
+        ///   Looks up a localized string similar to The barcode was exported to {0} successfully..
         /// </summary>
         internal static string Barcode_Export_Success {
             get {
@@ -87,7 +87,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Do you want to save the report before closing?.
+        ///   Looks up a localized string similar to Do you want to close {0}?.
         /// </summary>
         internal static string Close_Confirmation {
             get {
@@ -150,7 +150,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to print the report. Reason: {0}..
+        ///   Looks up a localized string similar to Unable to print the report..
         /// </summary>
         internal static string Error_While_Printing_Report {
             get {
@@ -168,7 +168,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Exception Report was saved successfully..
+        ///   Looks up a localized string similar to Exception Report was saved to {0} successfully..
         /// </summary>
         internal static string Exception_Report_Save_Success {
             get {
@@ -186,7 +186,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to export data of the current report..
+        ///   Looks up a localized string similar to Unable to export data of the current report to {0}..
         /// </summary>
         internal static string Failed_To_Export_Report_Data {
             get {
@@ -195,7 +195,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to read data of the current report..
+        ///   Looks up a localized string similar to Unable to read the report data of {0}..
         /// </summary>
         internal static string Failed_To_Read_Report_Data {
             get {
@@ -348,7 +348,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Confirm to remove?.
+        ///   Looks up a localized string similar to Do you want to remove {0}?.
         /// </summary>
         internal static string Remove_Confirmation {
             get {
@@ -357,7 +357,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Filters.
+        ///   Looks up a localized string similar to Filters : {0}.
         /// </summary>
         internal static string Report_Information_Bar_Filters {
             get {
@@ -375,7 +375,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Last Execution Time Elapsed : {0} seconds.
+        ///   Looks up a localized string similar to Last Execution Time Elapsed : {0}.
         /// </summary>
         internal static string Report_Information_Bar_Last_Execution_Elapsed {
             get {
@@ -411,7 +411,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Do you want to delete the selected layout(s)?.
+        ///   Looks up a localized string similar to Do you want to delete the {0} selected layout(s)?.
         /// </summary>
         internal static string Report_Layout_Manager_Delete_Confirmation {
             get {
@@ -420,7 +420,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to There are one or more layouts that are conflict with the selected report. Do you want to overwrite the existing layouts?\r\n\r\nNote:\r\n**If you decided to &apos;no&apos;, the duplicated layout(s) will be skipped..
+        ///   Looks up a localized string similar to There are one or more layouts of {0} that conflict with the existing layouts. Do you want to overwrite the existing layouts?\r\n\r\nNote:\r\n**If you decided to &apos;no&apos;, the duplicated layout(s) will be skipped..
         /// </summary>
         internal static string Report_Layout_Manager_Import_Overwrite_Confirmation {
             get {
@@ -429,7 +429,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Layout exported successfully..
+        ///   Looks up a localized string similar to {0} layout(s) exported to {1} successfully..
         /// </summary>
         internal static string Report_Layout_Manager_Layout_Exported_Successfully {
             get {
@@ -438,7 +438,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Layout disk(s) imported successfully..
+        ///   Looks up a localized string similar to {0} layout(s) imported successfully..
         /// </summary>
         internal static string Report_Layout_Manager_Layout_Imported_Successfully {
             get {
@@ -456,7 +456,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The layout {0} already exists.\r\n\r\nDo you want to overwrite the existing layout?.
+        ///   Looks up a localized string similar to The layout already exists.\r\n\r\nDo you want to overwrite the existing layout?.
         /// </summary>
         internal static string Report_Layout_Overwrite_Confirmation {
             get {
@@ -501,7 +501,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Retrieving report list....
+        ///   Looks up a localized string similar to {0} item(s).
         /// </summary>
         internal static string Report_Tree_Report_Items_Status_Text {
             get {
@@ -510,7 +510,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to * Input field is required to proceed..
+        ///   Looks up a localized string similar to {0} is required to proceed..
         /// </summary>
         internal static string Required_Input_Field_Prompt {
             get {
@@ -528,7 +528,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to change the user name or password. Reason: {0}.
+        ///   Looks up a localized string similar to Unable to change the user name without a new password..
         /// </summary>
         internal static string Security_Change_User_Name_Password_Error {
             get {
@@ -591,7 +591,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Successfully created Report Manager shortcut on your desktop..
+        ///   Looks up a localized string similar to Successfully created the Report Manager shortcut {0}..
         /// </summary>
         internal static string Successfully_Created_Shortcut {
             get {
@@ -600,7 +600,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Report data was exported to file successfully..
+        ///   Looks up a localized string similar to Report data was exported to {0} successfully..
         /// </summary>
         internal static string Successfully_Export_To_File {
             get {
@@ -618,9 +618,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to find the certificate directory.
-        ///      
-        ///Please try to reinstall the existing report manager or contact your system administrator..
+        ///   Looks up a localized string similar to Unable to find the connection certificate {0}.\r\n\r\nPlease try to reinstall the existing report manager or contact your system administrator..
         /// </summary>
         internal static string Unable_To_Find_Connection_Certificate {
             get {
@@ -656,7 +654,7 @@ namespace Protractor.Client.ReportManager.i18n {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to save the printer setup. Reason: {0}..
+        ///   Looks up a localized string similar to Unable to save the printer setup..
         /// </summary>
         internal static string Unable_To_Save_The_Printer_Setup {
             get {

@@ -137,11 +137,11 @@ namespace Infragistics.Win.Printing
                 finally { _document.PrintController = previous; }
                 _pages = controller.Pages.ToArray();
             }
-            int current = _currentPage;
-            _currentPage = Math.Max(1, Math.Min(current, _pages.Length));
+            _currentPage = Math.Max(1, Math.Min(_currentPage, _pages.Length));
             LayoutPages();
             PreviewGenerated?.Invoke(this, EventArgs.Empty);
-            if (current != _currentPage) CurrentPageChanged?.Invoke(this, EventArgs.Empty);
+            // New pages change the page count that the current page is shown against.
+            CurrentPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Pixels per hundredth of an inch at 100%.</summary>

@@ -51,9 +51,13 @@ namespace Protractor.Tests.ReportManager
         }
 
         [Fact]
-        public void PrinterSetupKeepsTheDefaultCupsPrinterAndACustomPdfHeader()
+        public void PrinterSetupKeepsTheDefaultCupsPrinterItsPaperSourcesAMarginAndACustomPdfHeader()
         {
-            string printers = null, header = "Shop copy " + Guid.NewGuid().ToString("N");
+            string printers = null, sources = null, header = "Shop copy " + Guid.NewGuid().ToString("N");
+            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Protractor/ReportManager/PrinterConfigurations.xml");
+            // The left margin stored for the default printer; the test stores one that differs from it.
+            Func<double?> stored = () => File.Exists(file) ? PrinterConfigurations.DeserializeXml(File.ReadAllText(file))["PDF"]?.PaperSources.DefaultPaperSource?.PaperSettings.DefaultPaperSetting?.MarginLeft : null;
+            double margin = stored() == 1.25 ? 1.5 : 1.25;
             ReportRun.WithReport(report =>
             {
                 using (UiThread.Answer(f =>
@@ -72,8 +76,19 @@ namespace Protractor.Tests.ReportManager
                         {
                             var combo = controls.OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().First(c => c.Name == "comboPrinters");
                             printers = string.Join("|", combo.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+                            var source = controls.OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().First(c => c.Name == "comboPaperSource");
+                            sources = string.Join("|", source.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+                            // Page Setup of the default printer first, then of the PDF engine.
+                            Button pageSetup = controls.OfType<Button>().First(b => b.Name == "buttonPageSetup");
+                            pageSetup.PerformClick();
                             combo.SelectedItem = combo.Items.Cast<Infragistics.Win.ValueListItem>().Last();
-                            controls.OfType<Button>().First(b => b.Name == "buttonPageSetup").PerformClick();
+                            pageSetup.PerformClick();
+                        }
+                        else if (!((PaperSetupForm)f).InternalPrinter)
+                        {
+                            var left = controls.OfType<Infragistics.Win.UltraWinEditors.UltraNumericEditor>().First(c => c.Name == "numericMarginLeft");
+                            left.Value = margin;
+                            ReportRun.Invoke(f, "numericMargin_Leave", left, EventArgs.Empty);
                         }
                         else
                         {
@@ -88,9 +103,11 @@ namespace Protractor.Tests.ReportManager
                     ReportRun.Invoke(report.MdiParent, "PrinterSetup");
                 }
             });
-            string saved = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Protractor/ReportManager/PrinterConfigurations.xml"));
             Assert.Contains("(X) PDF", printers);
-            Assert.Contains(header, saved);
+            Assert.NotEmpty(sources);
+            Assert.Equal(string.Join("|", new System.Drawing.Printing.PrinterSettings { PrinterName = "PDF" }.PaperSources.Cast<System.Drawing.Printing.PaperSource>().Select(s => s.SourceName)), sources);
+            Assert.Equal(margin, stored());
+            Assert.Contains(header, File.ReadAllText(file));
         }
 
         [Fact]

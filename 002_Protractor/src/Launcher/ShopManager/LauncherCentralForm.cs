@@ -653,7 +653,8 @@ namespace Protractor.Launcher.ShopManager
                             process.StartInfo.Verb = "runas";
                             process.Start();
 
-                            // Just close...
+                            // Hide the notify icon on the form's thread, then close...
+                            this.Invoke((MethodInvoker)delegate { this.notifyIcon.Visible = false; });
                             Environment.Exit(0);
                         }
                     }

@@ -92,10 +92,17 @@ namespace ProtractorServer
                 if (string.Equals(principal.Domain, domain, StringComparison.OrdinalIgnoreCase) && principal.Type == type)
                 {
                     principal = (Principal)principal.Clone();
-                    // The logon list names the users; their credentials and permissions stay here.
+                    // The logon list names the users with their password credentials' user names;
+                    // passwords, other credentials and permissions stay here.
                     if (forLogin)
                     {
-                        principal.Credentials = new Credentials();
+                        Credentials credentials = new Credentials();
+                        foreach (Credential credential in Credentials(principal).Where(c => c.Item is PasswordCredential))
+                        {
+                            ((PasswordCredential)credential.Item).PasswordHash = ((PasswordCredential)credential.Item).Password = null;
+                            credentials.ItemCollection.Add(credential);
+                        }
+                        principal.Credentials = credentials;
                         principal.Permissions = new Permissions();
                     }
                     principals.ItemCollection.Add(principal);

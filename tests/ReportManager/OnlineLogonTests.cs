@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTabControl;
 using Protractor.Client.ReportManager.Security;
 using Xunit;
@@ -42,6 +44,31 @@ namespace Protractor.Tests.ReportManager
                 Assert.Equal("Administrator", Online.Panel(form, "User"));
             });
             Assert.Equal("Logon Failed", failure);
+        }
+
+        [Fact]
+        public void ClickingAUserInTheListFillsItsUserName()
+        {
+            string userName = null;
+            Online.Run(_server, null, null, form =>
+            {
+                using (UiThread.Answer(dialog =>
+                {
+                    if (!(dialog is ProtractorLogonForm)) return;
+                    UltraExplorerBarGroup users = ((UltraExplorerBar)Online.Get(dialog, "explorerBarUserList")).Groups["Users"];
+                    UiThread.WaitFor(() => users.Items.Any(i => i.Text == "Administrator"));
+                    users.Items.First(i => i.Text == "Administrator").Checked = true;
+                    userName = ((Control)Online.Get(dialog, "textUserName")).Text;
+                    ((Control)Online.Get(dialog, "textPassword")).Text = "Admin#2026";
+                    if (userName == "admin") ((Button)Online.Get(dialog, "buttonOK")).PerformClick();
+                    else dialog.DialogResult = DialogResult.Cancel;
+                }))
+                {
+                    Online.Call(form, "DisplayLogonDialog");
+                }
+                Assert.Equal("Administrator", Online.Panel(form, "User"));
+            });
+            Assert.Equal("admin", userName);
         }
 
         [Fact]

@@ -363,6 +363,12 @@ namespace Infragistics.Win.UltraWinEditors
         {
             base.OnLayout(levent);
             int edge = borderStyle == UIElementBorderStyle.None || borderStyle == UIElementBorderStyle.Default ? 0 : 2;
+            // Items keep their own size (a scaled form stretches them over each other) and close up
+            // where the control is too low for them at its spacing; those that still do not fit
+            // start a new column (a control one item high puts its items side by side).
+            int count = Controls.Count, spacing = itemSpacingVertical;
+            if (count > 1)
+                spacing = Math.Max(0, Math.Min(spacing, (Height - 2 * edge - count * Controls[0].GetPreferredSize(Size.Empty).Height) / (count - 1)));
             int x = edge, y = edge, columnWidth = 0;
             foreach (Control radio in Controls)
             {
@@ -373,8 +379,8 @@ namespace Infragistics.Win.UltraWinEditors
                     y = edge;
                     columnWidth = 0;
                 }
-                radio.Location = new Point(x, y);
-                y += size.Height + itemSpacingVertical;
+                radio.Bounds = new Rectangle(new Point(x, y), size);
+                y += size.Height + spacing;
                 columnWidth = Math.Max(columnWidth, size.Width);
             }
         }

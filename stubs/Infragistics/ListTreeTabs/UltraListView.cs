@@ -46,6 +46,10 @@ namespace Infragistics.Win.UltraWinListView
             list.MouseDown += (s, e) => OnMouseDown(e);
             list.MouseUp += (s, e) => OnMouseUp(e);
             list.KeyDown += (s, e) => OnKeyDown(e);
+            // Under Mono a window gets no focus back when a dialog over it closes: the list shows its
+            // selection while it is its form's active control, as it would with the focus back.
+            list.Enter += (s, e) => list.HideSelection = false;
+            list.Leave += (s, e) => list.HideSelection = ItemSettings.HideSelection;
             Controls.Add(list);
             ApplySettings();
             ColumnsChanged();

@@ -150,8 +150,9 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         private void Changed()
         {
+            // The item views sit in the content panel (Mono's Invalidate(true) reaches one level down).
             if (Group != null && Group.Bar != null)
-                Group.Bar.Invalidate(true);
+                Group.Bar.content.Invalidate(true);
         }
     }
 
@@ -259,7 +260,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
     {
         private const int GroupButtonHeight = 30, CollapsedWidth = 34;
 
-        private readonly Panel content = new Panel();
+        internal readonly Panel content = new Panel();
         private readonly Panel header = new Panel();
         private readonly Label headerText = new Label();
         private readonly Button expandButton = new Button();

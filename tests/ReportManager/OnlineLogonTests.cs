@@ -18,15 +18,15 @@ namespace Protractor.Tests.ReportManager
         }
 
         [Fact]
-        public void AWrongPasswordSaysLogonFailedAndTheRetryLogsOn()
+        public void AWrongPasswordSaysLogonFailedAndTheRetryFromTheUserListLogsOn()
         {
-            string failure = null;
+            string failure = null, userName = null;
             Online.Run(_server, null, null, form =>
             {
                 using (UiThread.Answer(dialog =>
                 {
                     if (!(dialog is ProtractorLogonForm)) return;
-                    Online.FillLogon(dialog, "admin", "wrong");
+                    Online.FillLogon(dialog, "writer", "wrong");
                     Control label = (Control)Online.Get(dialog, "labelErrorMessage");
                     var timer = new Timer { Interval = 200 };
                     timer.Tick += (s, e) =>
@@ -34,7 +34,12 @@ namespace Protractor.Tests.ReportManager
                         if (label.Text.Length == 0) return;
                         timer.Stop();
                         failure = label.Text;
-                        Online.FillLogon(dialog, "admin", "Admin#2026");
+                        // Clicking a user in the list fills its user name.
+                        ((UltraExplorerBar)Online.Get(dialog, "explorerBarUserList")).Groups["Users"].Items.First(i => i.Text == "Administrator").Checked = true;
+                        userName = ((Control)Online.Get(dialog, "textUserName")).Text;
+                        ((Control)Online.Get(dialog, "textPassword")).Text = "Admin#2026";
+                        if (userName == "admin") ((Button)Online.Get(dialog, "buttonOK")).PerformClick();
+                        else dialog.DialogResult = DialogResult.Cancel;
                     };
                     timer.Start();
                 }))
@@ -44,30 +49,6 @@ namespace Protractor.Tests.ReportManager
                 Assert.Equal("Administrator", Online.Panel(form, "User"));
             });
             Assert.Equal("The user name or password is incorrect.", failure);
-        }
-
-        [Fact]
-        public void ClickingAUserInTheListFillsItsUserName()
-        {
-            string userName = null;
-            Online.Run(_server, null, null, form =>
-            {
-                using (UiThread.Answer(dialog =>
-                {
-                    if (!(dialog is ProtractorLogonForm)) return;
-                    UltraExplorerBarGroup users = ((UltraExplorerBar)Online.Get(dialog, "explorerBarUserList")).Groups["Users"];
-                    UiThread.WaitFor(() => users.Items.Any(i => i.Text == "Administrator"));
-                    users.Items.First(i => i.Text == "Administrator").Checked = true;
-                    userName = ((Control)Online.Get(dialog, "textUserName")).Text;
-                    ((Control)Online.Get(dialog, "textPassword")).Text = "Admin#2026";
-                    if (userName == "admin") ((Button)Online.Get(dialog, "buttonOK")).PerformClick();
-                    else dialog.DialogResult = DialogResult.Cancel;
-                }))
-                {
-                    Online.Call(form, "DisplayLogonDialog");
-                }
-                Assert.Equal("Administrator", Online.Panel(form, "User"));
-            });
             Assert.Equal("admin", userName);
         }
 

@@ -61,6 +61,7 @@ namespace Protractor.Tests.ShopManagerLauncher
         public void InstallThenUpdatePutsTheServedFilesInTheVersionFolders()
         {
             string data = NewDataFolder();
+            Directory.Delete(data);
             Assert.True(UpdateHelper.Update("ShopManager", "1.0.0.0", Path.Combine(data, "1.0.0.0"), string.Empty, null, false));
             Assert.True(UpdateHelper.Update("ShopManager", "1.1.0.0", Path.Combine(data, "1.1.0.0"), Path.Combine(data, "1.0.0.0"), null, false));
 

@@ -38,6 +38,7 @@ namespace Protractor.Launcher.ShopManager.Helper
             // Update-20240131_142501.log, is created in the application data folder.
             if (logger == null)
             {
+                Directory.CreateDirectory(Program.ApplicationDataFolder);
                 logger = new Protractor.Common.Toolkit.Application.FileLogger(
                 Path.Combine(Program.ApplicationDataFolder, string.Format(
                 "Update-{0}.log", DateTime.Now.ToString("yyyyMMdd_HHmmss"))), true, "", true);

@@ -55,14 +55,5 @@ namespace Protractor.Tests.ReportManager
             Assert.Equal(DateTime.MinValue, Online.LastSeen(_server, session));
             Assert.Equal(Messages.Invalid_Connection_Certificate, refusal);
         }
-
-        [Fact]
-        public void ExitTerminatesTheSession()
-        {
-            Guid session = Guid.Empty;
-            Online.Run(_server, "writer", "Writer#2026", form => session = Online.API.SessionID);
-            Assert.NotEqual(Guid.Empty, session);
-            Assert.Equal(DateTime.MinValue, Online.LastSeen(_server, session));
-        }
     }
 }

@@ -110,13 +110,9 @@ namespace Protractor.Tests.ReportManager
                 SaveLayout(Online.OpenReport(form, "All Reports", "Sales", "Invoice Summary"), "Save Layout", "Harbour");
                 using (UiThread.Answer(f =>
                 {
-                    ComboBox fileName = StartTests.Controls(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (fileName != null)
-                    {
-                        fileName.Text = file;
-                        f.AcceptButton.PerformClick();
-                    }
-                    else if (f is ReportLayoutManagerForm)
+                    if (StartTests.TypeFileName(f, file))
+                        return;
+                    if (f is ReportLayoutManagerForm)
                     {
                         f.BeginInvoke(new Action(() => Manage(f, file, out afterDelete)));
                     }

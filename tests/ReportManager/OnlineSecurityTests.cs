@@ -136,19 +136,12 @@ namespace Protractor.Tests.ReportManager
                 Admin.Tool(list, "Update Principal");
             }, dialog =>
             {
-                System.Collections.Generic.List<Control> controls = StartTests.Controls(dialog).ToList();
-                ComboBox name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                 if (dialog is ProtractorPrincipalEditorForm)
                 {
                     Online.Call(dialog, "buttonScannerBarCodeExport_Click", null, EventArgs.Empty);
                     dialog.DialogResult = DialogResult.Cancel;
                 }
-                else if (name != null)
-                {
-                    name.Text = path;
-                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                }
-                else
+                else if (!StartTests.TypeFileName(dialog, path))
                 {
                     message = (string)Online.Get(dialog, "msgbox_text");
                     dialog.DialogResult = DialogResult.OK;

@@ -52,13 +52,7 @@ namespace Protractor.Tests.ReportManager
             {
                 ReportForm report = Online.OpenReport(form, "All Reports", "Sales", "Invoice Summary");
                 Online.Execute(report, "Harbour Road");
-                using (UiThread.Answer(f =>
-                {
-                    ComboBox fileName = StartTests.Controls(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (fileName == null) return;
-                    fileName.Text = file;
-                    f.AcceptButton.PerformClick();
-                }))
+                using (UiThread.Answer(f => StartTests.TypeFileName(f, file)))
                 {
                     Online.Click(form, "Export Data");
                 }

@@ -132,14 +132,8 @@ namespace Protractor.Tests.ReportManager
                         f.BeginInvoke((Action)(() => { ReportRun.Invoke(f, button + "_Click", f, EventArgs.Empty); Button(f, "buttonCancel").PerformClick(); }));
                         return;
                     }
-                    ComboBox fileName = StartTests.Controls(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (fileName != null)
-                    {
-                        fileName.Text = file;
-                        f.AcceptButton.PerformClick();
-                        return;
-                    }
-                    f.Close();
+                    if (!StartTests.TypeFileName(f, file))
+                        f.Close();
                 }))
                 {
                     answered = answerer.Answered;

@@ -155,15 +155,8 @@ namespace Protractor.Tests.ReportManager
         {
             using (UiThread.Answer(f =>
             {
-                // Mono's file dialog is a managed form: type the file name and press Save.
-                ComboBox name = StartTests.Controls(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (name != null)
-                {
-                    name.Text = path;
-                    f.AcceptButton.PerformClick();
-                    return;
-                }
-                f.Close();
+                if (!StartTests.TypeFileName(f, path))
+                    f.Close();
             }))
             {
                 export();

@@ -114,15 +114,8 @@ namespace Protractor.Tests.ReportManager
         {
             using (var answerer = UiThread.Answer(f =>
             {
-                var controls = StartTests.Controls(f).ToList();
-                ComboBox name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (name == null)
-                {
+                if (!StartTests.TypeFileName(f, path))
                     f.DialogResult = DialogResult.OK;
-                    return;
-                }
-                name.Text = path;
-                controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
             }))
             {
                 Invoke(main, "OpenReportData");

@@ -73,5 +73,18 @@ namespace Protractor.Tests.ReportManager
                 foreach (Control grandChild in Controls(child)) yield return grandChild;
             }
         }
+
+        /// <summary>
+        /// Mono's file dialog is a managed form: types the path as its file name and presses its
+        /// Open or Save button. False for any other form.
+        /// </summary>
+        internal static bool TypeFileName(Form form, string path)
+        {
+            ComboBox name = Controls(form).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            if (name == null) return false;
+            name.Text = path;
+            form.AcceptButton.PerformClick();
+            return true;
+        }
     }
 }

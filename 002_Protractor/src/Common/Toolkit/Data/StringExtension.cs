@@ -243,8 +243,9 @@ namespace Protractor.Common.Toolkit.Data
             else
             {
                 // Replace the * with .* and ? with .
-                pattern = pattern.Replace("*", "(.*)");
-                pattern = pattern.Replace("?", "(.)");
+                pattern = Regex.Escape(pattern);
+                pattern = pattern.Replace("\\*", "(.*)");
+                pattern = pattern.Replace("\\?", "(.)");
 
                 // Make the match very strict to the start
                 pattern = "^" + pattern + "$";

@@ -267,10 +267,10 @@ namespace Protractor.Common.Toolkit.Data
             else
             {
                 // Replace the * with .* and ? with .
-                pattern = pattern.Replace("*", "(.*)");
-                // Only * and ? are translated. Other regex metacharacters keep their regex
-                // meaning, so "a*.txt" becomes "^a(.*).txt$" and the "." matches any character.
-                pattern = pattern.Replace("?", "(.)");
+                pattern = Regex.Escape(pattern).Replace("\\*", "(.*)");
+                // Only * and ? are translated. Other characters are escaped and match literally,
+                // so "a*.txt" becomes "^a(.*)\.txt$" and the "." matches only a dot.
+                pattern = pattern.Replace("\\?", "(.)");
 
                 // Make the match very strict to the start
                 pattern = "^" + pattern + "$";

@@ -211,13 +211,13 @@ namespace Protractor.Common.Toolkit.Security
                 EncryptedXml eXml = new EncryptedXml();
                 // Encrypt the session key, which is itself encrypted with the public key to be 
                 // embedded in the encrypted XML document.
-                Byte[] encryptedKey = EncryptedXml.EncryptKey(sessionKey.Key, publicKey, false);
+                Byte[] encryptedKey = EncryptedXml.EncryptKey(sessionKey.Key, publicKey, true);
                 // Create an EncryptedKey object and populate it.
                 // This encryption method requires the public key to encrypt session key.
                 EncryptedKey xmlEncryptedKey = new EncryptedKey();
-                // Passing false to EncryptKey selects PKCS#1 v1.5 padding, which is why the
-                // declared method is the RSA 1.5 URL. The two must agree.
-                xmlEncryptedKey.EncryptionMethod = new EncryptionMethod(EncryptedXml.XmlEncRSA15Url);
+                // Passing true to EncryptKey selects OAEP padding, which is why the
+                // declared method is the RSA OAEP URL. The two must agree.
+                xmlEncryptedKey.EncryptionMethod = new EncryptionMethod(EncryptedXml.XmlEncRSAOAEPUrl);
                 xmlEncryptedKey.CipherData = new CipherData(encryptedKey);
                 // Add a key name, which is mandatory when this method is called, since session key 
                 // encrypted with public key, in the universal scenario the private key is retrieved 

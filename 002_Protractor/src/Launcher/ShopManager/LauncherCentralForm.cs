@@ -810,12 +810,14 @@ namespace Protractor.Launcher.ShopManager
             // QueueProductVersionToUpdate.
             launcher.MainForm = this;
 
-            // Modal launch runs between Begin and EndOperation so the background timer stays
-            // stopped throughout.
+            // When no background operation is running, the modal launch runs between Begin and
+            // EndOperation so the background timer stays stopped throughout.
+            bool ownsOperation = this.timerBackgroundOperation.Enabled;
             try
             {
                 // Begin launching operation...
-                this.BeginOperation("Launching...");
+                if (ownsOperation)
+                    this.BeginOperation("Launching...");
 
                 // Show the launcher dialog...
                 launcher.ShowDialog();
@@ -823,7 +825,8 @@ namespace Protractor.Launcher.ShopManager
             finally
             {
                 // End launching operation...
-                this.EndOperation();
+                if (ownsOperation)
+                    this.EndOperation();
             }
         }
 

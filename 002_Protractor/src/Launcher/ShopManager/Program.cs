@@ -96,7 +96,7 @@ namespace Protractor.Launcher.ShopManager
 			// Make sure application data folder exists.
 			try
 			{
-				string applicationRootFolder = Directory.GetParent(ApplicationDataFolder).FullName;
+				string applicationRootFolder = ApplicationDataFolder;
 				if (!Directory.Exists(applicationRootFolder))
 					Directory.CreateDirectory(applicationRootFolder);
 

@@ -188,6 +188,7 @@ namespace Protractor.Launcher.ShopManager.Updater
                     this.ProgressForm.UpdateProgress("Download package failed...", _currentProgress, false, 99);
                 }
                 this.ReturnCode = 99;
+                return;
             }
 
             // Save the manifest...
@@ -731,6 +732,13 @@ namespace Protractor.Launcher.ShopManager.Updater
                             Logger.WriteLine(string.Format("Packaged '{0}' failed to be processed...", currentPackage.Name));
                             Logger.WriteLine(string.Format("Exception: {0}\n{1}", ex.Message, ex.StackTrace));
                         }
+
+                        if (ProgressForm != null)
+                        {
+                            ProgressForm.UpdateProgress(string.Format("Packaged '{0}' failed to be processed...", currentPackage.Name), _currentProgress, false, 98);
+                        }
+
+                        this.ReturnCode = 98;
                         return false;
                     }
                     finally

@@ -225,7 +225,7 @@ namespace Protractor.Client.ReportManager.API
 			request.Parameters["SecurityToken"] = _securityToken;
 
 			var reply = _apiClient.StaticExecute(owner, request, _apiClient.InnerAPI.ConnectionCertificate.URI);
-			if (reply == null)
+			if (reply == null || reply.HasError)
 				return false;
 
 			duplicates = reply["Duplicates"] as Principals;

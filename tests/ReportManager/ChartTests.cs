@@ -6,6 +6,8 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;
 using Protractor.Client.ReportManager;
+using Protractor.Client.ReportManager.Controls;
+using Protractor.Server.ReportServer.Shared;
 using Xunit;
 
 namespace Protractor.Tests.ReportManager
@@ -81,6 +83,26 @@ namespace Protractor.Tests.ReportManager
                 after = form.Tab.Tabs.Count;
             });
             Assert.Equal(before - 1, after);
+        }
+
+        [Fact]
+        public void PieChartOfAColumnMissingFromTheReportColumnsStillBuilds()
+        {
+            int series = 0;
+            ReportRun.WithReport(form =>
+            {
+                InsertChart(form);
+                var reportChart = new ReportChart();
+                reportChart.InitializeToDefault();
+                reportChart.Type = ReportChart.ChartTypePie;
+                reportChart.LabelColumn = "Technician";
+                reportChart.DataColumns.ColumnCollection.Add("Hours");
+                using (var control = new ReportChartControl(form, reportChart, new ReportColumns()))
+                {
+                    series = StartTests.Controls(control).OfType<C1Chart>().Single().ChartGroups[0].ChartData.SeriesList.Count;
+                }
+            });
+            Assert.Equal(6, series); // the hidden start slice, four rows and Others
         }
 
         private static void InsertChart(ReportForm form)

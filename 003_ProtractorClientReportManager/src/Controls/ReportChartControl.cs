@@ -89,6 +89,7 @@ namespace Protractor.Client.ReportManager.Controls
             _parentForm = reportForm;
             reportForm.DataSourceFilteredChanging += DataSource_Changing;
             reportForm.DataSourceFilteredChanged += DataSource_Changed;
+            this.Disposed += ReportChartControl_Disposed;
 
             this.UpdateChartSetting(reportChart, reportForm.DataTableFiltered, reportColumns);
         }
@@ -101,6 +102,15 @@ namespace Protractor.Client.ReportManager.Controls
             _parentForm = null;
 
             this.UpdateChartSetting(reportChartControl._reportChart, reportChartControl._dataSource, reportChartControl._reportColumns);
+        }
+
+        private void ReportChartControl_Disposed(object sender, EventArgs e)
+        {
+            if (_parentForm != null)
+            {
+                _parentForm.DataSourceFilteredChanging -= DataSource_Changing;
+                _parentForm.DataSourceFilteredChanged -= DataSource_Changed;
+            }
         }
 
         public bool PrintWithReport
@@ -357,7 +367,7 @@ namespace Protractor.Client.ReportManager.Controls
                         {
                             // Uses the display format of the report column behind this series, if
                             // there is one.
-                            toolTipValueFormat = this._reportColumns[this._reportChart.DataColumns.ColumnCollection[seriesIndex]].Format;
+                            toolTipValueFormat = this._reportColumns[this._reportChart.DataColumns.ColumnCollection[seriesIndex]]?.Format;
                         }                        
 
                         //Chart Line/Bar
@@ -1184,7 +1194,7 @@ namespace Protractor.Client.ReportManager.Controls
                     }
 
                     string currSeriesPointValueFormat = "{0}";
-                    if (!string.IsNullOrEmpty(reportColumn.Format))
+                    if (reportColumn != null && !string.IsNullOrEmpty(reportColumn.Format))
                     {
                         currSeriesPointValueFormat = string.Format("{{0:{0}}}", reportColumn.Format); 
                     }
@@ -1307,7 +1317,10 @@ namespace Protractor.Client.ReportManager.Controls
             {
                 ReportColumn reportColumn = reportColumns[columnName];
                 if (reportColumn == null)
+                {
+                    point++;
                     continue;
+                }
 
                 double othrSeriesPointPercent = 0;
                 if (dataTotalDict[columnName] != 0)

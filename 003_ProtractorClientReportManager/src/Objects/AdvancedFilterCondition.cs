@@ -248,9 +248,9 @@ namespace Protractor.Client.ReportManager.Objects
             try
             {
                 // Integer compare values go to the Int64 path only when the cell itself holds
-                // Int64 or UInt64. Every other integer cell goes to the Int32 path, which casts
-                // the compare value with (Int32). An Int64 compare value against an Int32 cell
-                // makes that cast throw, and the row then passes through the catch.
+                // Int64 or UInt64. Every other integer cell goes to the Int32 path, which converts
+                // the compare value with Convert.ToInt32. An Int64 compare value outside the Int32
+                // range makes that conversion throw, and the row then passes through the catch.
                 if (IsCompareValueInteger)
                 {
                     if ((dataValue is Int64) || (dataValue is UInt64))
@@ -305,13 +305,13 @@ namespace Protractor.Client.ReportManager.Objects
         /// <summary>
         /// The cell value is converted with Convert.ToInt32, so a value outside the Int32 range
         /// throws OverflowException, and the catch then counts the row as a match. The compare
-        /// value must be boxed as Int32 itself. A boxed Byte or Int16 fails the unboxing cast even
-        /// though it is an integer type.
+        /// value is converted the same way, so any integer type within the Int32 range is
+        /// accepted.
         /// </summary>
         private bool MeetsCriteriaInt32(object dataValue)
         {
             Int32 dataValueInt = Convert.ToInt32(dataValue);
-            Int32 compareValueInt = (Int32)_compareValue;
+            Int32 compareValueInt = Convert.ToInt32(_compareValue);
 
             switch (_comparisonOperator)
             {
@@ -353,13 +353,14 @@ namespace Protractor.Client.ReportManager.Objects
         }
 
         /// <summary>
-        /// The compare value must be boxed as Int64 for this cast. A UInt64 cell above
+        /// The compare value is converted with Convert.ToInt64, so any integer type in range is
+        /// accepted. A UInt64 cell above
         /// Int64.MaxValue overflows in Convert.ToInt64.
         /// </summary>
         private bool MeetsCriteriaInt64(object dataValue)
         {
             Int64 dataValueInt = Convert.ToInt64(dataValue);
-            Int64 compareValueInt = (Int64)_compareValue;
+            Int64 compareValueInt = Convert.ToInt64(_compareValue);
 
             switch (_comparisonOperator)
             {

@@ -78,7 +78,7 @@ namespace Protractor.Client.ReportManager
         /// <param name="pDevModeInput">The pointer to input data.</param>
         /// <param name="fMode">The mode number.</param>
         [DllImport("winspool.Drv", EntryPoint = "DocumentPropertiesW", SetLastError = true, CharSet = CharSet.Unicode, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
-        private static extern int DocumentProperties(IntPtr hwnd, IntPtr hPrinter, [MarshalAs(UnmanagedType.LPWStr)] string pDeviceName, IntPtr pDevModeOutput, ref IntPtr pDevModeInput, int fMode);
+        private static extern int DocumentProperties(IntPtr hwnd, IntPtr hPrinter, [MarshalAs(UnmanagedType.LPWStr)] string pDeviceName, IntPtr pDevModeOutput, IntPtr pDevModeInput, int fMode);
 
         /// <summary>
         /// Lock the global memory object and returns a pointer to the first byte of the memory block.
@@ -614,7 +614,7 @@ namespace Protractor.Client.ReportManager
                 pDevModeIn = GlobalLock(hDevModeIn);
                 // With fMode 0, DocumentProperties only reports the size in bytes of the driver's
                 // DEVMODE. A negative size means failure and ends as Cancel.
-                int iBufferSize = DocumentProperties(handle, hPrinter, printerSettings.PrinterName, IntPtr.Zero, ref pDevModeIn, 0);
+                int iBufferSize = DocumentProperties(handle, hPrinter, printerSettings.PrinterName, IntPtr.Zero, pDevModeIn, 0);
                 if (iBufferSize < 0)
                 {
                     return DialogResult.Cancel;
@@ -623,7 +623,7 @@ namespace Protractor.Client.ReportManager
                 // The output buffer is exactly the size the driver reported. It is released with
                 // FreeHGlobal, matching AllocHGlobal, and never with GlobalFree.
                 hDevModeOut = System.Runtime.InteropServices.Marshal.AllocHGlobal(iBufferSize);
-                int iReturnValue = DocumentProperties(handle, hPrinter, printerSettings.PrinterName, hDevModeOut, ref pDevModeIn, DM_OUT_BUFFER);
+                int iReturnValue = DocumentProperties(handle, hPrinter, printerSettings.PrinterName, hDevModeOut, pDevModeIn, DM_OUT_BUFFER);
                 // Both settings objects read the driver's output buffer here, before the finally
                 // block frees it. This happens before the return value is checked, so the clone
                 // takes the buffer's contents even when the dialog was not accepted.

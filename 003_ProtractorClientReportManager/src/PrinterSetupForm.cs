@@ -112,6 +112,8 @@ namespace Protractor.Client.ReportManager
 							}
 						}
 					}
+					// Clear the previous printer's trays so the orientation shown below is not saved on them
+					comboPaperSource.Items.Clear();
 					// Display printer information
 					DisplayPrinterInformation(printer, printerConfiguration);
 					// Enable paper source and paper size

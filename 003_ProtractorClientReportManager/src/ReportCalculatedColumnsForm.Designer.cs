@@ -366,6 +366,16 @@ namespace Protractor.Client.ReportManager
                 }
             }
 
+            if (calculatedColumn.Key.Length <= 0)
+            {
+                MessageBox.Show(Messages.Invalid_Calculated_Column_Setting, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+
+                if (textColumnName.CanFocus)
+                    textColumnName.Focus();
+
+                return;
+            }
+
             if (calculatedColumn.Text.Length <= 0)
             {
                 MessageBox.Show(Messages.Invalid_Calculated_Column_Setting, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);

@@ -623,9 +623,9 @@ namespace Protractor.Client.ReportManager {
 
 			#region [Display]
 			// Converts the stored alpha from 0–255 to the 0–100 trackbar. For example, 230 / 255 *
-			// 100 = 90.2, which truncates to 90. Apply then saves 90 * 255 / 100 = 229.5 as 229,
-			// so the value can drop by one each time the dialog is confirmed.
-			trackbarColorAlaph.Value = (int)((_reportChart.Settings.ViewColorAlpha / 255f) * 100);
+			// 100 = 90.2, which rounds to 90. Apply then saves 90 * 255 / 100 = 229.5 rounded to 230,
+			// so confirming the dialog again does not keep lowering the value.
+			trackbarColorAlaph.Value = (int)Math.Round((_reportChart.Settings.ViewColorAlpha / 255f) * 100, MidpointRounding.AwayFromZero);
 			trackbar3DDepth.Value = _reportChart.Settings.View3DDepth;
 			comboDataLabel.SelectedIndex = 0;
 			if(comboDataLabel.Items.ValueList.FindByDataValue(_reportChart.Settings.DataLabel) != null) {
@@ -849,7 +849,7 @@ namespace Protractor.Client.ReportManager {
 				#endregion
 
 				#region [Display]
-				_reportChart.Settings.ViewColorAlpha = (int)((((double)trackbarColorAlaph.Value) * 255) / 100);
+				_reportChart.Settings.ViewColorAlpha = (int)Math.Round((((double)trackbarColorAlaph.Value) * 255) / 100, MidpointRounding.AwayFromZero);
 				_reportChart.Settings.View3DDepth = trackbar3DDepth.Value;
 				if(comboDataLabel.SelectedItem != null) {
 					_reportChart.Settings.DataLabel = comboDataLabel.SelectedItem.DataValue.ToString();

@@ -230,6 +230,10 @@ namespace Protractor.Client.ReportManager
 					if (!string.IsNullOrEmpty(pivotReportColumn.NullValue))
 					{
 						int columnIndex = dataSourceReportBand.Columns.IndexOf(pivotReportColumn.Key);
+
+						if (columnIndex < 0)
+							continue;
+
 						convertedValue = ConvertHelper.FromString(pivotReportColumn.NullValue, Type.GetType(pivotReportColumn.DataType));
 
 						// DateTime values are converted to local time. With the "Date" subtype the

@@ -100,8 +100,11 @@ namespace Protractor.Client.ReportManager
                 if (resultColumnCollectionIndex >= 0 && resultColumnCollectionIndex < reportDataRow.DataCollection.Count)
                 {
                     reportParameter.Value = reportDataRow.DataCollection[resultColumnCollectionIndex];
-                    AssignDrillDownReportDisplayParameter(displayParameter, column,
-                        reportDataRow.DataCollection[resultColumnCollectionIndex]);
+                    if (column != null)
+                    {
+                        AssignDrillDownReportDisplayParameter(displayParameter, column,
+                            reportDataRow.DataCollection[resultColumnCollectionIndex]);
+                    }
                 }
 
                 // The display-text column is applied after the value column, so when both resolve,
@@ -115,7 +118,7 @@ namespace Protractor.Client.ReportManager
                     resultColumnCollectionIndex = reportResultColumns.ColumnCollection.IndexOf(resultColumn);
                 }
 
-                if (resultColumnCollectionIndex >= 0 && resultColumnCollectionIndex < reportDataRow.DataCollection.Count)
+                if (column != null && resultColumnCollectionIndex >= 0 && resultColumnCollectionIndex < reportDataRow.DataCollection.Count)
                 {
                     AssignDrillDownReportDisplayParameter(displayParameter, column,
                         reportDataRow.DataCollection[resultColumnCollectionIndex]);

@@ -660,8 +660,8 @@ namespace Protractor.Client.ReportManager
 
         /// <summary>
         /// Moves the dropped chart in _reportCharts to match its new tab position. The index of the
-        /// target chart is taken before the moved chart is removed. Example: with charts [A, B, C],
-        /// dropping A after C gives index 2; removing A leaves [B, C]; 3 is not less than 2, so A
+        /// target chart is taken again after the moved chart is removed. Example: with charts [A, B, C],
+        /// dropping A after C: removing A leaves [B, C] and C's index is 1; 2 is not less than 2, so A
         /// is appended, giving [B, C, A].
         /// </summary>
         private void tabReport_TabMoved(object sender, TabMovedEventArgs e)
@@ -690,6 +690,7 @@ namespace Protractor.Client.ReportManager
             }
 
             _reportCharts.ReportChartCollection.Remove(reportChart);
+            index = _reportCharts.ReportChartCollection.IndexOf(tmpReportChart);
 
             if (e.RelativePosition == RelativePosition.BeforeTab)
             {

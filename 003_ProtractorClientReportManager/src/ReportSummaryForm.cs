@@ -239,7 +239,7 @@ namespace Protractor.Client.ReportManager
 
             if (summaryDisplayAreaStr == null)
             {
-                comboSummaryDisplayLocation.SelectedItem = null;
+                comboSummaryDisplayLocation.SelectedIndex = 0;
             }
             else
             {
@@ -261,7 +261,7 @@ namespace Protractor.Client.ReportManager
                 buttonAdd.Enabled = false;
             }
 
-            comboType.SelectedIndex = 0;
+            if (comboType.Items.Count > 0) comboType.SelectedIndex = 0;
         }
         private void AddNewSummary()
         {

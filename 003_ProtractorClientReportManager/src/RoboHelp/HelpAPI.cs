@@ -70,10 +70,21 @@ namespace RoboHelp
                 _webBrowser = new WebBrowser();
             }
 
+            if (_webBrowser.Parent == null)
+            {
+                Form helpForm = new Form();
+                helpForm.Size = new System.Drawing.Size(600, 800);
+                _webBrowser.Dock = DockStyle.Fill;
+                helpForm.Controls.Add(_webBrowser);
+                helpForm.FormClosing += (s, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; ((Form)s).Hide(); } };
+            }
+
             _webBrowser.ScriptErrorsSuppressed = true;
             _webBrowser.Navigate(url);
             _webBrowser.Size = new System.Drawing.Size(600, 800);
             _webBrowser.Show();
+            _webBrowser.FindForm().Show();
+            _webBrowser.FindForm().Activate();
 		}
 		#endregion
     }

@@ -86,14 +86,14 @@ namespace Protractor.Client.ReportManager.Security
     }
 
     /// <summary>
-    /// "Report" has no case here, so it falls to the default and returns its own name.
-    /// "ReportInstance" takes the resource named for the report description.
+    /// "Report" takes the resource named for the report description.
+    /// "ReportInstance" has no case here, so it falls to the default and returns its own name.
     /// </summary>
     private static string GetReportServerPermissionDescription(Permission permission)
     {
       switch (permission.Name)
       {
-        case "ReportInstance":
+        case "Report":
           {
             return i18n.UserInterface.Permission_Report_Server_Report_Description;
           }

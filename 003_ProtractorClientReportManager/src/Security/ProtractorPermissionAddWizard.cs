@@ -403,6 +403,10 @@ namespace Protractor.Client.ReportManager.Security
 								}
 							}
 						}
+						if (_permissionTarget == null)
+						{
+							_permissionTarget = new Permission();
+						}
 						tabPermissions.SelectedTab = tabPermissions.Tabs["Value"];
 						break;
 					}
@@ -422,6 +426,7 @@ namespace Protractor.Client.ReportManager.Security
 			if (_targetBrowser == null || _permissionTarget == null)
 			{
 				optionSetPermissionValue.Items.Clear();
+				optionSetPermissionValue.Tag = null;
 
 				foreach (string permissionValue in _permissionType.AllowedValues.ValueCollection)
 				{

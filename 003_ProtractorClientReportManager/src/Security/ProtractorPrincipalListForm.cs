@@ -341,6 +341,11 @@ namespace Protractor.Client.ReportManager.Security
 		{
 			this.listPrincipals.Items.Clear();
 
+			if (_users == null)
+			{
+				return;
+			}
+
 			foreach (Principal principal in _users.ItemCollection)
 			{
 				Infragistics.Win.UltraWinListView.UltraListViewItem listViewItem =
@@ -379,6 +384,11 @@ namespace Protractor.Client.ReportManager.Security
 		private void DisplayRoles()
 		{
 			this.listPrincipals.Items.Clear();
+
+			if (_roles == null)
+			{
+				return;
+			}
 
 			foreach (Principal principal in _roles.ItemCollection)
 			{
@@ -528,7 +538,7 @@ namespace Protractor.Client.ReportManager.Security
 			// The type comes from the list being shown, so a new principal is always of the
 			// displayed kind.
 			principal.Type = this.listPrincipals.Tag.ToString();
-			principal.Domain = _apiClient.Security.Principal.Domain;
+			principal.Domain = string.IsNullOrEmpty(this.Domain) ? _apiClient.ConnectionProperties.GetPropertyValue("Security", "Domain") : this.Domain;
 			principal.Header.SetDirtyNew();
 
 			Identity identity = new Identity();

@@ -48,10 +48,10 @@ namespace Protractor.Client.ReportManager.Security
 				foreach (string Category in Categories)
 				{
 					UltraTreeNode node = this.GetLeafNodeForPath(this.treeReport, null, Category, true);
-					// CheckOnDisplay marks a category whose reports are not loaded yet.
+					// CheckOnExpand marks a category whose reports are not loaded yet.
 					// BeforeExpand tests it, and the build step replaces it with Always or Never,
 					// so each category is fetched once.
-					node.Override.ShowExpansionIndicator = ShowExpansionIndicator.CheckOnDisplay;
+					node.Override.ShowExpansionIndicator = ShowExpansionIndicator.CheckOnExpand;
 					node.Tag = Category;
 				}
 			}
@@ -59,7 +59,7 @@ namespace Protractor.Client.ReportManager.Security
 
 		private void treeReport_BeforeExpand(object sender, CancelableNodeEventArgs e)
 		{
-			if (e.TreeNode.Override.ShowExpansionIndicator != ShowExpansionIndicator.CheckOnDisplay)
+			if (e.TreeNode.Override.ShowExpansionIndicator != ShowExpansionIndicator.CheckOnExpand)
 				return;
 
 			// Nodes made only for intermediate path segments have no Tag, unless that path is

@@ -85,8 +85,8 @@ namespace Protractor.Client.ReportManager.Security
 		}
 
 		/// <summary>
-		/// Creates or finds one node per '/' segment, keyed by the segment text. Returns null when
-		/// a segment is missing and createPathNodes is false.
+		/// Creates or finds one node per '/' segment, keyed by the path up to that segment. Returns
+		/// null when a segment is missing and createPathNodes is false.
 		/// </summary>
 		private UltraTreeNode GetLeafNodeForPath(UltraTree treeControl, UltraTreeNode rootNode, string path, bool createPathNodes)
 		{
@@ -102,16 +102,17 @@ namespace Protractor.Client.ReportManager.Security
 			foreach (string pathSegment in path.Split(new char[] { '/', }, StringSplitOptions.RemoveEmptyEntries))
 			{
 				retNode = null;
+				string nodeKey = (parentNode == null ? string.Empty : parentNode.Key + "/") + pathSegment;
 
-				if (nodeCollection.Exists(pathSegment))
-					retNode = nodeCollection[pathSegment];
+				if (nodeCollection.Exists(nodeKey))
+					retNode = nodeCollection[nodeKey];
 
 				if (retNode == null)
 				{
 					if (!createPathNodes)
 						return null;
 
-					retNode = new UltraTreeNode(pathSegment, pathSegment);
+					retNode = new UltraTreeNode(nodeKey, pathSegment);
 					retNode.Override.NodeAppearance.Image = Resources.Folder_Closed_16;
 					retNode.Override.ExpandedNodeAppearance.Image = Resources.Folder_Open_16;
 

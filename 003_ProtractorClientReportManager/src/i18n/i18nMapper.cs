@@ -358,7 +358,7 @@ namespace Protractor.Client.ReportManager.i18n
 						// "Reports\Open" splits into the group key "Reports" and the item key
 						// "Open".
 						elementIndexes = GetElementIndexes(elementMapping.ElementIndex);
-						if (control.Groups.Exists(elementIndexes[0]) &&
+						if (elementIndexes.Length >= 2 && control.Groups.Exists(elementIndexes[0]) &&
 								control.Groups[elementIndexes[0]].Items.Exists(elementIndexes[1]))
 						{
 							switch (elementMapping.Property)
@@ -416,7 +416,7 @@ namespace Protractor.Client.ReportManager.i18n
 						// A column header entry uses "band\column" as its ElementIndex; for
 						// example, "Band 0\Name" names the Name column in the band keyed "Band 0".
 						elementIndexes = GetElementIndexes(elementMapping.ElementIndex);
-						if (control.DisplayLayout.Bands.Exists(elementIndexes[0]) &&
+						if (elementIndexes.Length >= 2 && control.DisplayLayout.Bands.Exists(elementIndexes[0]) &&
 								control.DisplayLayout.Bands[elementIndexes[0]].Columns.Exists(elementIndexes[1]))
 						{
 							if (elementMapping.Property == "Caption")
@@ -577,10 +577,10 @@ namespace Protractor.Client.ReportManager.i18n
 						if (!control.Tools.Exists(elementIndexes[0]))
 							continue;
 						galleryTool = control.Tools[elementIndexes[0]] as PopupGalleryTool;
-						// Returns from the whole method, so any entries after this one are not
-						// applied and EndUpdate is not called.
+						// Skips this entry when the tool is not a gallery tool, and goes on to
+						// the next entry.
 						if (galleryTool == null)
-							return;
+							continue;
 						if (!galleryTool.Items.Exists(elementIndexes[1]))
 							continue;
 						switch (elementMapping.Property)
@@ -632,7 +632,7 @@ namespace Protractor.Client.ReportManager.i18n
 							continue;
 						galleryTool = control.Tools[elementIndexes[0]] as PopupGalleryTool;
 						if (galleryTool == null)
-							return;
+							continue;
 						if (!galleryTool.Groups.Exists(elementIndexes[1]))
 							continue;
 						if (elementMapping.Property == "Text")

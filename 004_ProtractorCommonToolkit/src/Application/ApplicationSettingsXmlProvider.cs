@@ -144,7 +144,7 @@ namespace Protractor.Common.Toolkit.Application
             }
             catch
             {
-
+                throw;
             }
             finally
             {

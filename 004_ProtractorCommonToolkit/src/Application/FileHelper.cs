@@ -152,7 +152,11 @@ namespace Protractor.Common.Toolkit.Application
             // The last segment of relativeTo is appended without a trailing separator.
             relativePath.Append(relativeDirectories[relativeDirectories.Length - 1]);
             if ((fileName != null) && (fileName != string.Empty))
+            {
+                if (relativePath.Length > 0 && relativePath[relativePath.Length - 1] != Path.DirectorySeparatorChar)
+                    relativePath.Append(Path.DirectorySeparatorChar);
                 relativePath.Append(fileName);
+            }
 
             return relativePath.ToString();
         }

@@ -83,16 +83,15 @@ namespace Protractor.Common.Toolkit.Communication {
 						IntPtr stringPointer = new IntPtr(current.ToInt64() + Marshal.OffsetOf(typeof(DnsRecord), "pStringArray").ToInt64());
 						for (int i = 0; i < record.dwStringCount; i++) {
 							string text = Marshal.PtrToStringUni((IntPtr) Marshal.PtrToStructure(stringPointer, typeof(IntPtr)));
-							// Only SPF-looking fragments are kept. Fragments of one record are
-							// joined without separators, so a record split into 255-byte chunks is
-							// rebuilt whole.
-							if (text.Contains("v=spf1") || text.Contains("spf2.0")) {
-								stringBuilder.Append(text);
-							}
+							// Fragments of one record are joined without separators, so a record
+							// split into 255-byte chunks is rebuilt whole. Only SPF-looking records
+							// are kept.
+							stringBuilder.Append(text);
 							stringPointer = new IntPtr(stringPointer.ToInt64() + IntPtr.Size);
 						}
-						if (stringBuilder.Length > 0) {
-							records.Add(stringBuilder.ToString());
+						string joined = stringBuilder.ToString();
+						if (joined.Contains("v=spf1") || joined.Contains("spf2.0")) {
+							records.Add(joined);
 						}
 					}
 					current = record.pNext;

@@ -71,8 +71,12 @@ namespace Protractor.Common.Toolkit.Data
                 return 1;
             }
 
-            // Throws DivideByZeroException when items are incomplete but every TotalCount × Weight
-            // is zero.
+            // Reports 0 when items are incomplete but every TotalCount × Weight is zero.
+            if (maximumProgress == 0)
+            {
+                return 0;
+            }
+
             return currentProgress / maximumProgress;
         }
 

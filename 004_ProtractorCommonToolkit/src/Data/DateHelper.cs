@@ -450,10 +450,9 @@ namespace Protractor.Common.Toolkit.Data
                 fiscalYearStartDate = fiscalYearStartDate.AddYears(-1);
             }
 
-            // Then move it forward until the following anniversary is not before referenceDate, so
-            // the start is the latest anniversary not after it (an exact anniversary counts as the
-            // start of the new year only through the first loop).
-            while (fiscalYearStartDate < referenceDate && fiscalYearStartDate.AddYears(1) < referenceDate)
+            // Then move it forward until the following anniversary is after referenceDate, so
+            // the start is the latest anniversary not after it.
+            while (fiscalYearStartDate < referenceDate && fiscalYearStartDate.AddYears(1) <= referenceDate)
             {
                 fiscalYearStartDate = fiscalYearStartDate.AddYears(1);
             }
@@ -466,10 +465,9 @@ namespace Protractor.Common.Toolkit.Data
             {
                 case DateRanges.ThisFiscalQuarter:
                 case DateRanges.LastFiscalQuarter:
-                    // Walk quarter by quarter from the fiscal year start; the last start before
-                    // referenceDate is this quarter. If referenceDate equals the fiscal year start
-                    // the loop never runs and thisFiscalQuarterStartDate stays MinValue.
-                    while (nextFiscalQuarterStartDate < referenceDate)
+                    // Walk quarter by quarter from the fiscal year start; the last start on or
+                    // before referenceDate is this quarter.
+                    while (nextFiscalQuarterStartDate <= referenceDate)
                     {
                         thisFiscalQuarterStartDate = nextFiscalQuarterStartDate;
                         nextFiscalQuarterStartDate = nextFiscalQuarterStartDate.AddMonths(3);
@@ -533,7 +531,7 @@ namespace Protractor.Common.Toolkit.Data
                 DateTime lastDayOfMonth = first.AddDays(-1);
 
                 // also calcuate if these two dates are not in the same year and month. If they are, answer will be zero
-                dayToIncrease = Convert.ToInt32((nextDate.Date - lastDayOfMonth).TotalDays);
+                dayToIncrease = Convert.ToInt32((lastDayOfMonth - nextDate.Date).TotalDays);
 
                 // decrease five days just to assure that the reference date will be smaller than the after date
                 nextDate = nextDate.AddDays(-5);

@@ -191,6 +191,10 @@ namespace Protractor.Common.Toolkit.Data
                         {
                             return "0." + new string('0', precision);
                         }
+                        if (precision == 0)
+                        {
+                            return "0";
+                        }
                         return "0.00";
                     }
                 case 'G':
@@ -202,7 +206,7 @@ namespace Protractor.Common.Toolkit.Data
                 case 'n':
                     {
                         precision = GetFormatStringPrecision(formatString);
-                        if (precision > 0)
+                        if (precision >= 0)
                         {
                             // "N" uses the culture's group size, with at least one whole-number
                             // digit. For example, "N2" gives "#,##0.00" for a group size of 3.
@@ -253,11 +257,11 @@ namespace Protractor.Common.Toolkit.Data
             {
                 positive = currencyPositivePattern[0];
             }
-            positive = positive.Replace("$", numberFormat.CurrencySymbol);
             positive = positive.Replace("n", GetNumericFormatString(digits: 1,
                                                                     decimalDigits: precision,
                                                                     groupSizes: numberFormat.CurrencyGroupSizes,
                                                                     groupSeparator: numberFormat.CurrencyGroupSeparator));
+            positive = positive.Replace("$", numberFormat.CurrencySymbol);
 
             string negative = string.Empty;
             if (numberFormat.CurrencyNegativePattern >= 0 && numberFormat.CurrencyNegativePattern < currencyNegativePattern.Length)
@@ -271,11 +275,11 @@ namespace Protractor.Common.Toolkit.Data
             // The sign is replaced before the symbol, so a '-' inside the symbol itself is not
             // turned into the negative sign.
             negative = negative.Replace("-", numberFormat.NegativeSign);
-            negative = negative.Replace("$", numberFormat.CurrencySymbol);
             negative = negative.Replace("n", GetNumericFormatString(digits: 1,
                                                                     decimalDigits: precision,
                                                                     groupSizes: numberFormat.CurrencyGroupSizes,
                                                                     groupSeparator: numberFormat.CurrencyGroupSeparator));
+            negative = negative.Replace("$", numberFormat.CurrencySymbol);
 
             // With only two sections, Excel formats zero with the positive section.
             return String.Format("{0};{1}", positive, negative);

@@ -41,8 +41,8 @@ namespace Protractor.Common.Toolkit.Data
 
             // The backslash must be escaped first. Otherwise the backslashes added for the other
             // characters would be escaped again. "*" and "?" are left unescaped and become ".*"
-            // and ".". The pattern is not anchored, so "ab" matches "xaby".
-            return wildcard
+            // and ".". The pattern is anchored, so "ab" does not match "xaby".
+            return "^" + wildcard
                 .Replace("\\", "\\\\")
                 .Replace(".", "\\.")
                 .Replace("$", "\\$")
@@ -56,7 +56,7 @@ namespace Protractor.Common.Toolkit.Data
                 .Replace("}", "\\}")
                 .Replace("+", "\\+")
                 .Replace("*", ".*")
-                .Replace("?", ".");
+                .Replace("?", ".") + "$";
         }
 
         public static bool MatchWildcard(string wildcard, string data, bool ignoreCase)

@@ -179,7 +179,7 @@ namespace Protractor.Common.Toolkit.Security
 				{
 					decryptedStream.WriteByte((byte)binaryReader.ReadByte());
 				}
-				catch
+				catch (EndOfStreamException)
 				{
 					break;
 				}

@@ -33,20 +33,27 @@ namespace Protractor.Common.Toolkit.Threading {
 
             TaskCompletionSource<object> tcs = new TaskCompletionSource<object>();
             Timer timer = null;
+            CancellationTokenRegistration registration = default(CancellationTokenRegistration);
 
-            // The callback disposes its own timer; timer is assigned before it can fire with a
-            // positive delay.
+            // The callback disposes its own timer; timer is assigned before it is started.
             timer = new Timer((state) => {
                 timer.Dispose();
+                registration.Dispose();
                 tcs.TrySetResult(null);
-            }, null, millisecondsDelay, Timeout.Infinite);
+            }, null, Timeout.Infinite, Timeout.Infinite);
 
             // Whichever of timeout or cancel comes first wins; Try* makes the later call a no-op.
             // A token that is already cancelled runs this at once.
-            token.Register(() => {
+            registration = token.Register(() => {
                 timer.Dispose();
                 tcs.TrySetCanceled();
             });
+
+            try {
+                timer.Change(millisecondsDelay, Timeout.Infinite);
+            } catch (ObjectDisposedException) {
+                // Already cancelled; the timer has been disposed.
+            }
 
             return tcs.Task;
         }

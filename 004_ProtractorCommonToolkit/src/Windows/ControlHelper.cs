@@ -156,9 +156,9 @@ namespace Protractor.Common.Toolkit.Windows
         {
             try
             {
-                // HWND_NOTOPMOST with no move and no size raises the window in the z-order without
+                // HWND_TOP (zero) with no move and no size raises the window in the z-order without
                 // pinning it above others. Failures are ignored.
-                SetWindowPos(hWnd, HWND_NOTOPMOST, 0, 0, 0, 0, SWP_SHOWWINDOW | SWP_NOMOVE | SWP_NOSIZE);
+                SetWindowPos(hWnd, IntPtr.Zero, 0, 0, 0, 0, SWP_SHOWWINDOW | SWP_NOMOVE | SWP_NOSIZE);
             }
             catch { }
         }

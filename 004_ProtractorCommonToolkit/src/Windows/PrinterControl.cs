@@ -15,6 +15,8 @@ namespace Protractor.Common.Toolkit.Windows
 		private static extern Boolean GlobalUnlock(IntPtr hMem);
 		[DllImport("kernel32.dll", EntryPoint = "GlobalFree")]
 		private static extern Boolean GlobalFree(IntPtr hMem);
+		[DllImport("kernel32.dll", EntryPoint = "GlobalSize")]
+		private static extern UIntPtr GlobalSize(IntPtr hMem);
 
 		[DllImport("winspool.drv", EntryPoint = "OpenPrinterW", ExactSpelling = true, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 		private static extern Boolean OpenPrinter([MarshalAs(UnmanagedType.LPWStr)] String pPrinterName, out IntPtr phPrinter, IntPtr pDefault);
@@ -80,7 +82,6 @@ namespace Protractor.Common.Toolkit.Windows
 						try
 						{
 							ClosePrinter(h);
-							GlobalFree(h);
 						}
 						catch
 						{
@@ -121,7 +122,6 @@ namespace Protractor.Common.Toolkit.Windows
 				if (h != IntPtr.Zero)
 				{
 					ClosePrinter(h);
-					GlobalFree(h);
 				}
 
 				h = IntPtr.Zero;
@@ -203,7 +203,6 @@ namespace Protractor.Common.Toolkit.Windows
 					try
 					{
 						ClosePrinter(h);
-						GlobalFree(h);
 					}
 					catch
 					{
@@ -243,7 +242,8 @@ namespace Protractor.Common.Toolkit.Windows
 				dh = printerSettings.GetHdevmode(printerSettings.DefaultPageSettings); // handle to a DEVMODE structure
 				p = GlobalLock(dh);
 
-				for (int i = 0; i < printerSettingsByteArray.Length; i++)
+				int size = (int)Math.Min((ulong)printerSettingsByteArray.Length, GlobalSize(dh).ToUInt64());
+				for (int i = 0; i < size; i++)
 					Marshal.WriteByte(p, i, printerSettingsByteArray[i]);
 
 				GlobalUnlock(dh);

@@ -22,7 +22,7 @@ namespace Protractor.Server.ReportServer.Shared
 		protected ConditionCollection _conditionCollection = new ConditionCollection();
 		
 		
-		protected string _logicOperation = string.Empty;
+		protected string _logicOperation = Conditions.LogicOperationAnd;
 
     public const string LogicOperationAnd ="And";
     public const string LogicOperationOr = "Or";

@@ -22,7 +22,9 @@ namespace Protractor.Server.ReportServer.Shared
 		{
 			reader.MoveToContent();
 			if (reader.NodeType != System.Xml.XmlNodeType.Element) return;
-			while (reader.Read())
+			int depth = reader.Depth;
+			if (reader.IsEmptyElement) { reader.Read(); return; }
+			while (reader.Read() && reader.Depth > depth)
 			{
 				switch (reader.Name)
 				{
@@ -40,6 +42,7 @@ namespace Protractor.Server.ReportServer.Shared
 						break;
 				}
 			}
+			if (reader.NodeType == System.Xml.XmlNodeType.EndElement && reader.Depth == depth) reader.Read();
 		}
 		
 #region Node <b>ReportParameter</b>

@@ -224,11 +224,11 @@ namespace Protractor.Server.ReportServer.Shared
         /// </returns>
         public int CompareTo(LocationCollection that)
         {
-            // A difference in length always returns 1. With equal lengths, String.CompareTo orders
+            // The shorter collection sorts first. With equal lengths, String.CompareTo orders
             // by culture, and a null entry on the left throws.
             if (this.Count != that.Count)
             {
-                return 1;
+                return this.Count.CompareTo(that.Count);
             }
             for (int i = 0; i < this.Count; i++)
             {

@@ -5,6 +5,7 @@ namespace Protractor.Server.ReportServer.Shared
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System.Diagnostics.CodeAnalysis;
+    using System.Globalization;
     using System.IO;
     using System.Xml;
     using System.Xml.Schema;
@@ -50,13 +51,25 @@ namespace Protractor.Server.ReportServer.Shared
                 return;
             }
 
+            if (reader.IsEmptyElement)
+            {
+                reader.Read();
+                return;
+            }
+
+            int depth = reader.Depth;
             while (reader.Read())
             {
+                if (reader.NodeType == XmlNodeType.EndElement && reader.Depth == depth)
+                {
+                    reader.Read();
+                    break;
+                }
                 switch (reader.Name)
                 {
                     case "Minimum":
                         double minimum;
-                        if (double.TryParse(reader.ReadString(), out minimum))
+                        if (double.TryParse(reader.ReadString(), NumberStyles.Float, CultureInfo.InvariantCulture, out minimum))
                         {
                             this.Minimum = minimum;
                         }
@@ -66,7 +79,7 @@ namespace Protractor.Server.ReportServer.Shared
                         break;
                     case "Maximum":
                         double maximum;
-                        if (double.TryParse(reader.ReadString(), out maximum))
+                        if (double.TryParse(reader.ReadString(), NumberStyles.Float, CultureInfo.InvariantCulture, out maximum))
                         {
                             this.Maximum = maximum;
                         }
@@ -76,7 +89,7 @@ namespace Protractor.Server.ReportServer.Shared
                         break;
                     case "MajorUnit":
                         double majorUnit;
-                        if (double.TryParse(reader.ReadString(), out majorUnit))
+                        if (double.TryParse(reader.ReadString(), NumberStyles.Float, CultureInfo.InvariantCulture, out majorUnit))
                         {
                             this.MajorUnit = majorUnit;
                         }
@@ -86,7 +99,7 @@ namespace Protractor.Server.ReportServer.Shared
                         break;
                     case "MinorUnit":
                         double minorUnit;
-                        if (double.TryParse(reader.ReadString(), out minorUnit))
+                        if (double.TryParse(reader.ReadString(), NumberStyles.Float, CultureInfo.InvariantCulture, out minorUnit))
                         {
                             this.MinorUnit = minorUnit;
                         }
@@ -96,7 +109,7 @@ namespace Protractor.Server.ReportServer.Shared
                         break;
                     case "Origin":
                         double origin;
-                        if (double.TryParse(reader.ReadString(), out origin))
+                        if (double.TryParse(reader.ReadString(), NumberStyles.Float, CultureInfo.InvariantCulture, out origin))
                         {
                             this.Origin = origin;
                         }

@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using Protractor.Common.Toolkit.Security;
 using Protractor.Server.ReportServer.Shared;
 using Protractor.Shared.Connection;
@@ -23,11 +25,21 @@ namespace Protractor.Tests.Libraries
 
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             var layouts = new ReportLayouts();
-            layouts.ReportLayoutCollection.Add(new ReportLayout { ReportID = configuration.Header.ReportID, ReportName = "My sales" });
+            var layout = new ReportLayout { ReportID = configuration.Header.ReportID, ReportName = "My sales" };
+            var chart = new ReportChart();
+            chart.Axis.Y.Maximum = 100.25;
+            layout.ReportCharts.ReportChartCollection.Add(chart);
+            layouts.ReportLayoutCollection.Add(layout);
             layouts.SaveLayouts(folder, configuration.Header.ReportID);
 
-            ReportLayouts read = ReportLayouts.ReadLayouts(folder, configuration.Header.ReportID);
+            // A saved chart axis reads back the same under a culture with a decimal comma.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            ReportLayouts read;
+            try { read = ReportLayouts.ReadLayouts(folder, configuration.Header.ReportID); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
             Assert.Equal(configuration.Header.ReportID, read["My sales"].ReportID);
+            Assert.Equal(100.25, read["My sales"].ReportCharts.ReportChartCollection[0].Axis.Y.Maximum);
             Assert.Null(ReportLayouts.ReadLayouts(folder, Guid.NewGuid()));
         }
 

@@ -30,8 +30,12 @@ using System.Xml.Schema;
 
 	      if (reader.NodeType != XmlNodeType.Element) return;
 
+	      int depth = reader.Depth;
+	      if (reader.IsEmptyElement) { reader.Read(); return; }
+
 	      while (reader.Read())
 	      {
+	        if (reader.NodeType == XmlNodeType.EndElement && reader.Depth == depth) { reader.Read(); break; }
 	        switch (reader.Name)
 	        {
 	          case "Column":

@@ -54,7 +54,8 @@ using System.Xml.Schema;
 
 	      if (reader.NodeType != XmlNodeType.Element) return;
 
-	      while (reader.Read())
+	      int depth = reader.Depth;
+	      while (reader.Read() && reader.Depth > depth)
 	      {
 	        switch (reader.Name)
 	        {
@@ -91,6 +92,8 @@ using System.Xml.Schema;
 	            break;
 	        }
 	      }
+
+	      if (reader.NodeType == XmlNodeType.EndElement && reader.Depth == depth) reader.Read();
 	    }
 
 

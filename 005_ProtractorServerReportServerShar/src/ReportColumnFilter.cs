@@ -24,8 +24,11 @@ namespace Protractor.Server.ReportServer.Shared
     {
       reader.MoveToContent();
       if (reader.NodeType != XmlNodeType.Element) return;
+      int depth = reader.Depth;
+      if (reader.IsEmptyElement) { reader.Read(); return; }
       while (reader.Read())
       {
+        if (reader.NodeType == XmlNodeType.EndElement && reader.Depth == depth) { reader.Read(); break; }
         switch(reader.Name)
         {
           case "ColumnName":

@@ -20,9 +20,10 @@ namespace Protractor.Server.ReportServer.Shared
 		public void ReadXml(XmlReader reader)
 		{
 			reader.MoveToContent();
-			if( reader.NodeType != XmlNodeType.Element )
+			if( reader.NodeType != XmlNodeType.Element || reader.IsEmptyElement )
 				return;
-			while( reader.Read() )
+			var depth = reader.Depth;
+			while( reader.Read() && reader.Depth > depth )
 			{
 				switch( reader.Name )
 				{

@@ -29,8 +29,14 @@ namespace Protractor.Server.ReportServer.Shared
 			if (reader.NodeType != XmlNodeType.Element)
 				return; //EOF or error
 
+			int depth = reader.Depth;
 			while (reader.Read())
 			{
+				if (reader.NodeType == XmlNodeType.EndElement && reader.Depth == depth)
+				{
+					reader.Read();
+					break;
+				}
 				switch (reader.Name)
 				{
 					case "Name":
@@ -38,7 +44,7 @@ namespace Protractor.Server.ReportServer.Shared
 						this.Name = value;
 						break;
 					case "Value":
-						value = reader.ReadInnerXml();
+						value = reader.ReadString();
 						this.Value = value;
 						break;
 				}

@@ -22,6 +22,9 @@ namespace Protractor.Tests.Libraries
             configuration.Header.Name = "Sales by day";
             configuration.Parameters.ParameterCollection.Add(new ReportParameter { Name = "From", Type = "DateTime" });
             Assert.Equal("Sales by day", ReportConfiguration.DeserializeXml(configuration.SerializeXml()).Header.Name);
+            configuration.Options.OptionCollection.Add(new ReportOption { Name = ReportOption.OptionSQLCommand, Value = "SELECT * FROM T WHERE a < 5" });
+            ReportConfiguration loaded = ReportConfiguration.LoadXML(new MemoryStream(Encoding.UTF8.GetBytes(configuration.SerializeXml())));
+            Assert.Equal("SELECT * FROM T WHERE a < 5", loaded.Options.OptionCollection[0].Value);
 
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             var layouts = new ReportLayouts();

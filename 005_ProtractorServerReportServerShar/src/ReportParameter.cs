@@ -140,7 +140,14 @@ namespace Protractor.Server.ReportServer.Shared {
             if ((reader.NodeType != XmlNodeType.Element)) {
                 return;
             }
+            if (reader.IsEmptyElement) {
+                return;
+            }
+            int depth = reader.Depth;
             while (reader.Read()) {
+                if (reader.NodeType == XmlNodeType.EndElement && reader.Depth == depth) {
+                    break;
+                }
                 switch (reader.Name) {
                     case "Name":
                         Name = reader.ReadString();

@@ -24,7 +24,8 @@ namespace Protractor.Server.ReportServer.Shared {
             if ((reader.NodeType != XmlNodeType.Element)) {
                 return;
             }
-            while (reader.Read()) {
+            int depth = reader.Depth;
+            while (reader.Read() && reader.Depth > depth) {
                 switch (reader.Name) {
                     case "Name":
                         Name = reader.ReadString();

@@ -51,8 +51,10 @@ public class ReportVersion : System.IComparable, System.IComparable<ReportVersio
     {
       reader.MoveToContent();
       if (reader.NodeType != XmlNodeType.Element) return;
+      int depth = reader.Depth;
       while (reader.Read())
       {
+        if (reader.Depth <= depth) break;
         switch (reader.Name)
         {
           case "DatabaseVersionMinimum" :

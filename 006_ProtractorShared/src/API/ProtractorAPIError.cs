@@ -137,6 +137,8 @@ namespace Protractor.Shared.API {
             }
             // Reads flatly through the whole element; unknown names are skipped, so element order
             // does not matter.
+            XmlReader outerReader = reader;
+            reader = outerReader.ReadSubtree();
             while (reader.Read()) {
                 switch (reader.Name) {
                     case "Severity":
@@ -163,6 +165,8 @@ namespace Protractor.Shared.API {
                         break;
                 }
             }
+            reader.Close();
+            outerReader.Read();
         }
 
         // Reads the message data from the XML.

@@ -171,6 +171,7 @@ namespace Protractor.Shared.API
 		/// data written without those fields still loads, with empty or false defaults.
 		/// </summary>
 		protected ProtractorAPIException(SerializationInfo info, StreamingContext context)
+			: base(info.GetString("Message"))
 		{
 			this.Code = info.GetString("Code");
 			this.Message = info.GetString("Message");

@@ -6,8 +6,8 @@ namespace Protractor.Shared.Connection {
 
     /// <summary>
     /// Per-API timing statistics for one session, keyed by service module, function class and
-    /// function name. Lookups and new entries go through SyncRoot, but the logging that follows the
-    /// lookup runs outside the lock.
+    /// function name. Lookups, new entries and the FastCalls/SlowCalls updates go through
+    /// SyncRoot; only the summary and the last call time are updated outside the lock.
     /// </summary>
     [System.Xml.Serialization.XmlType(Namespace="http://www.datacenter.example/DataNET/Data")]
     [System.SerializableAttribute()]
@@ -101,6 +101,7 @@ namespace Protractor.Shared.Connection {
                 }
             }
 
+            lock(SyncRoot) {
             // and just add it to fast calls
             var removedEntries = new List<APIStatisticsEntry>();
             // Add, sort ascending, then reverse puts the slowest first, so removing at index 0
@@ -122,17 +123,16 @@ namespace Protractor.Shared.Connection {
 
             // put removed entries to slow calls
             foreach(var entry in removedEntries) {
-                // Evicted entries are added without a duplicate check. An entry can appear in both
-                // lists once it has been pushed out of FastCalls.
+                // Evicted entries have just been removed from FastCalls, so each lands in
+                // SlowCalls once.
                 stats.SlowCalls.ItemCollection.Add(entry);
             }
 
             // finally check slow calls, to make sure SOMETHING is there.
             // Note that if call was 5ms, It would have never be added to "SlowCalls" if there was smaller timing in "FastCalls"
-            if(!stats.FastCalls.ItemCollection.Contains(statsEntry)) {
-                // This holds only when the new call was evicted above, so it is already in
-                // SlowCalls and is added a second time. Together with the line above, this ensures
-                // a call too slow for FastCalls still lands in SlowCalls.
+            if(!stats.FastCalls.ItemCollection.Contains(statsEntry) && !stats.SlowCalls.ItemCollection.Contains(statsEntry)) {
+                // The new call is added here only if it is in neither list yet. Together with the
+                // line above, this ensures a call too slow for FastCalls still lands in SlowCalls.
                 stats.SlowCalls.ItemCollection.Add(statsEntry);
             }
 
@@ -146,6 +146,7 @@ namespace Protractor.Shared.Connection {
 
             // and resort again to get biggest first
             stats.SlowCalls.ItemCollection.Reverse();
+            } //lock
 
         } //method
 

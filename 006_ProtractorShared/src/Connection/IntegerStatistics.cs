@@ -105,8 +105,8 @@ namespace Protractor.Shared.Connection
             this.Total += currentValue;
             this.Count++;
 
-            if (currentValue != 0 && currentValue < this.Minimum) { this.Minimum = currentValue; }
-            if (currentValue != 0 && currentValue > this.Maximum) { this.Maximum = currentValue; }
+            if ((currentValue != 0 || includeZero) && currentValue < this.Minimum) { this.Minimum = currentValue; }
+            if ((currentValue != 0 || includeZero) && currentValue > this.Maximum) { this.Maximum = currentValue; }
 
             if (this.Count != 0) { this.Average = (decimal)this.Total / (decimal)this.Count; }
             else { this.Average = 0.0M; }

@@ -251,6 +251,7 @@ namespace Protractor.Shared
 			else if (IsDataDeleted)
 			{
 				DeletionTime = actionTime;
+				DeletionTimeSpecified = true;
 				if (!String.IsNullOrEmpty(lastModifiedBy))
 				{
 					LastModifiedBy = lastModifiedBy;
@@ -406,8 +407,13 @@ namespace Protractor.Shared
 			else
 			{
 				// check and set the elements
+				int depth = reader.Depth;
 				while (reader.Read())
 				{
+					if (reader.Depth <= depth)
+					{
+						break;
+					}
 					DateTime result;
 					switch (reader.Name)
 					{

@@ -33,6 +33,13 @@ namespace Protractor.Shared
 		{
 			TreeDataNodes result = new TreeDataNodes();
 			
+			// reset links left by any earlier build
+			foreach (TreeDataNode node in this.ItemCollection)
+			{
+				node.Parent = null;
+				node.Children.ItemCollection.Clear();
+			}
+			
 			// iterate through the root nodes
 			foreach (TreeDataNode node in this.ItemCollection)
 			{

@@ -23,9 +23,9 @@ namespace Protractor.Shared.Security
 
         public static bool IsChildDomain(string baseDomain, string checkDomain)
         {
-            // The base domain must be a dot-terminated prefix, so "corp.sales" is a child of
-            // "corp" but "corporate" is not; case is ignored.
-            if (checkDomain.Trim().StartsWith(baseDomain.Trim() + ".", StringComparison.OrdinalIgnoreCase)) return true;
+            // The base domain must be a dot-led suffix, so "sales.corp" is a child of
+            // "corp" but "salescorp" is not; case is ignored.
+            if (checkDomain.Trim().EndsWith("." + baseDomain.Trim(), StringComparison.OrdinalIgnoreCase)) return true;
 
             return false;
         }

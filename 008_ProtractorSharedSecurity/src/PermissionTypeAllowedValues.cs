@@ -43,10 +43,13 @@ namespace Protractor.Shared.Security
 		public void ReadXml(XmlReader reader)
 		{
 			reader.MoveToContent();
-			if (reader.NodeType != XmlNodeType.Element)
+			if (reader.NodeType != XmlNodeType.Element || reader.IsEmptyElement)
 				return;
+			int depth = reader.Depth;
 			while (reader.Read())
 			{
+				if (reader.NodeType == XmlNodeType.EndElement && reader.Depth == depth)
+					break;
 				switch (reader.Name)
 				{
 					case "Value":

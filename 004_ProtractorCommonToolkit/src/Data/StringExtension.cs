@@ -181,8 +181,9 @@ namespace Protractor.Common.Toolkit.Data
       }
       else
       {
-        pattern = pattern.Replace("*", "(.*)");
-        pattern = pattern.Replace("?", "(.)");
+        pattern = Regex.Escape(pattern);
+        pattern = pattern.Replace("\\*", "(.*)");
+        pattern = pattern.Replace("\\?", "(.)");
         pattern = "^" + pattern + "$";
       }
 

@@ -158,16 +158,17 @@ namespace Protractor.Common.Toolkit.Data
     public static bool WildcardMatch(string value, string pattern)
     {
       // A leading "=" passes the remainder to Regex unchanged as a raw pattern. Otherwise, only *
-      // and ? are translated, so other regex metacharacters in the pattern, such as "." or "+",
-      // keep their regex meaning.
+      // and ? are translated, and other characters, such as "." or "+", are escaped and match
+      // literally.
       if (pattern.StartsWith("="))
       {
         pattern = pattern.Remove(0, 1);
       }
       else
       {
-        pattern = pattern.Replace("*", "(.*)");
-        pattern = pattern.Replace("?", "(.)");
+        pattern = Regex.Escape(pattern);
+        pattern = pattern.Replace("\\*", "(.*)");
+        pattern = pattern.Replace("\\?", "(.)");
         pattern = "^" + pattern + "$";
       }
 

@@ -148,11 +148,11 @@ namespace Protractor.Common.Toolkit.Security
 
 				EncryptedXml xml = new EncryptedXml();
 
-				byte[] symmetricKeyEncrypted = EncryptedXml.EncryptKey(symetricKey.Key, publicKey, false);
+				byte[] symmetricKeyEncrypted = EncryptedXml.EncryptKey(symetricKey.Key, publicKey, true);
 
 				EncryptedKey encryptedKey = new EncryptedKey();
 
-				encryptedKey.EncryptionMethod = new EncryptionMethod("http://www.w3.org/2001/04/xmlenc#rsa-1_5");
+				encryptedKey.EncryptionMethod = new EncryptionMethod(EncryptedXml.XmlEncRSAOAEPUrl);
 				encryptedKey.CipherData = new CipherData(symmetricKeyEncrypted);
 
 				KeyInfoName keyInfoName = new KeyInfoName();

@@ -173,7 +173,7 @@ namespace Protractor.Client.ReportManager.Security
 
 		/// <summary>
 		/// Walks the path one '/' segment at a time from rootNode, or from the top level when
-		/// rootNode is null, and matches children by key. Empty segments are dropped, so "A//B/"
+		/// rootNode is null, and matches children by their path key. Empty segments are dropped, so "A//B/"
 		/// gives A then B. Returns rootNode when the path has no segments.
 		/// </summary>
 		private UltraTreeNode GetLeafNodeForPath(UltraTree treeControl, UltraTreeNode rootNode, string path, bool createPathNodes)
@@ -190,16 +190,17 @@ namespace Protractor.Client.ReportManager.Security
 			foreach (string pathSegment in path.Split(new char[] { '/', }, StringSplitOptions.RemoveEmptyEntries))
 			{
 				retNode = null;
+				string nodeKey = (parentNode == null ? string.Empty : parentNode.Key + "/") + pathSegment;
 
-				if (nodeCollection.Exists(pathSegment))
-					retNode = nodeCollection[pathSegment];
+				if (nodeCollection.Exists(nodeKey))
+					retNode = nodeCollection[nodeKey];
 
 				if (retNode == null)
 				{
 					if (!createPathNodes)
 						return null;
 
-					retNode = new UltraTreeNode(pathSegment, pathSegment);
+					retNode = new UltraTreeNode(nodeKey, pathSegment);
 					retNode.Override.NodeAppearance.Image = Resources.Folder_Closed_16;
 					retNode.Override.ExpandedNodeAppearance.Image = Resources.Folder_Open_16;
 

@@ -185,9 +185,9 @@ namespace Protractor.Launcher.ShopManager.Updater
 
                 if (this.ProgressForm != null)
                 {
-                    this.ProgressForm.UpdateProgress("Download package failed...", _currentProgress, false, 99);
+                    this.ProgressForm.UpdateProgress("Download package failed...", _currentProgress, false, ReturnCodes.DownloadError);
                 }
-                this.ReturnCode = 99;
+                this.ReturnCode = ReturnCodes.DownloadError;
                 return;
             }
 
@@ -213,10 +213,10 @@ namespace Protractor.Launcher.ShopManager.Updater
 
                 if (ProgressForm != null)
                 {
-                    ProgressForm.UpdateProgress(message, _currentProgress, false, 98);
+                    ProgressForm.UpdateProgress(message, _currentProgress, false, ReturnCodes.IOError);
                 }
 
-                this.ReturnCode = 98;
+                this.ReturnCode = ReturnCodes.IOError;
                 return;
             }
 
@@ -232,10 +232,10 @@ namespace Protractor.Launcher.ShopManager.Updater
 
             if (ProgressForm != null)
             {
-                ProgressForm.UpdateProgress("Update completed...", _currentProgress, true, 0);
+                ProgressForm.UpdateProgress("Update completed...", _currentProgress, true, ReturnCodes.OK);
             }
 
-            this.ReturnCode = 0;
+            this.ReturnCode = ReturnCodes.OK;
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace Protractor.Launcher.ShopManager.Updater
                     // Progress is spread by package count. For example, with 4 packages the second
                     // one adds 10 * 2 / 4 = 5.
                     int progressTemp = Convert.ToInt32(weightScanning * (currentPackageIndex + 1) / this.Manifest.Packages.ItemCollection.Count);
-                    ProgressForm.UpdateProgress(message, _currentProgress + progressTemp, false, 0);
+                    ProgressForm.UpdateProgress(message, _currentProgress + progressTemp, false, ReturnCodes.OK);
                 }
 
                 foreach (PackageFile packageFile in currentPackage.Files.ItemCollection)
@@ -285,10 +285,10 @@ namespace Protractor.Launcher.ShopManager.Updater
 
                         if (ProgressForm != null)
                         {
-                            ProgressForm.UpdateProgress(message, _currentProgress, false, 98);
+                            ProgressForm.UpdateProgress(message, _currentProgress, false, ReturnCodes.IOError);
                         }
 
-                        this.ReturnCode = 98;
+                        this.ReturnCode = ReturnCodes.IOError;
                         return false;
                     }
 
@@ -322,10 +322,10 @@ namespace Protractor.Launcher.ShopManager.Updater
 
                                     if (ProgressForm != null)
                                     {
-                                        ProgressForm.UpdateProgress(message, _currentProgress, false, 98);
+                                        ProgressForm.UpdateProgress(message, _currentProgress, false, ReturnCodes.IOError);
                                     }
 
-                                    this.ReturnCode = 98;
+                                    this.ReturnCode = ReturnCodes.IOError;
                                     return false;
                                 }
 
@@ -403,7 +403,7 @@ namespace Protractor.Launcher.ShopManager.Updater
                     // Counts only packages already finished. For example, 50 of 200 bytes done
                     // gives 79 * 50 / 200 = 19.75, which Convert.ToInt32 rounds to 20.
                     int progressTemp = Convert.ToInt32(weightDownloading * _currentBytesDownloaded / _totalBytesToDownload);
-                    ProgressForm.UpdateProgress(message, _currentProgress + progressTemp, false, 0);
+                    ProgressForm.UpdateProgress(message, _currentProgress + progressTemp, false, ReturnCodes.OK);
                 }
 
                 // Reset so an empty value after the URL loop means every location failed.
@@ -531,10 +531,10 @@ namespace Protractor.Launcher.ShopManager.Updater
 
                     if (this.ProgressForm != null)
                     {
-                        ProgressForm.UpdateProgress(message, _currentProgress, false, 99);
+                        ProgressForm.UpdateProgress(message, _currentProgress, false, ReturnCodes.DownloadError);
                     }
 
-                    this.ReturnCode = 99;
+                    this.ReturnCode = ReturnCodes.DownloadError;
                     return false;
                 }
 
@@ -576,7 +576,7 @@ namespace Protractor.Launcher.ShopManager.Updater
                 if (ProgressForm != null)
                 {
                     int proportion = Convert.ToInt32(weightProcessing * (currentPackageIndex + 1) / packagesDownloaded.ItemCollection.Count);
-                    ProgressForm.UpdateProgress(message, _currentProgress + proportion, false, 0);
+                    ProgressForm.UpdateProgress(message, _currentProgress + proportion, false, ReturnCodes.OK);
                 }
 
                 // Packages without a local file are skipped.
@@ -643,10 +643,10 @@ namespace Protractor.Launcher.ShopManager.Updater
 
                                             if (this.ProgressForm != null)
                                             {
-                                                ProgressForm.UpdateProgress(message, -1, false, 98);
+                                                ProgressForm.UpdateProgress(message, -1, false, ReturnCodes.IOError);
                                             }
 
-                                            this.ReturnCode = 98;
+                                            this.ReturnCode = ReturnCodes.IOError;
                                             return false;
                                         }
 
@@ -673,10 +673,10 @@ namespace Protractor.Launcher.ShopManager.Updater
 
                                             if (ProgressForm != null)
                                             {
-                                                ProgressForm.UpdateProgress(message, _currentProgress, false, 98);
+                                                ProgressForm.UpdateProgress(message, _currentProgress, false, ReturnCodes.IOError);
                                             }
 
-                                            this.ReturnCode = 98;
+                                            this.ReturnCode = ReturnCodes.IOError;
                                             return false;
                                         }
 
@@ -699,10 +699,10 @@ namespace Protractor.Launcher.ShopManager.Updater
 
                                             if (ProgressForm != null)
                                             {
-                                                ProgressForm.UpdateProgress(message, _currentProgress, false, 98);
+                                                ProgressForm.UpdateProgress(message, _currentProgress, false, ReturnCodes.IOError);
                                             }
 
-                                            this.ReturnCode = 98;
+                                            this.ReturnCode = ReturnCodes.IOError;
                                             return false;
                                         }
 
@@ -735,10 +735,10 @@ namespace Protractor.Launcher.ShopManager.Updater
 
                         if (ProgressForm != null)
                         {
-                            ProgressForm.UpdateProgress(string.Format("Packaged '{0}' failed to be processed...", currentPackage.Name), _currentProgress, false, 98);
+                            ProgressForm.UpdateProgress(string.Format("Packaged '{0}' failed to be processed...", currentPackage.Name), _currentProgress, false, ReturnCodes.IOError);
                         }
 
-                        this.ReturnCode = 98;
+                        this.ReturnCode = ReturnCodes.IOError;
                         return false;
                     }
                     finally
@@ -774,7 +774,7 @@ namespace Protractor.Launcher.ShopManager.Updater
                 int progressTemp = Convert.ToInt32(weightDownloading * (_currentBytesDownloaded + e.BytesReceived) / _totalBytesToDownload);
                 // A null message updates only the bar. Errors here are swallowed so a progress
                 // fault cannot break the download.
-                ProgressForm.UpdateProgress(null, (_currentProgress + progressTemp), false, 0);
+                ProgressForm.UpdateProgress(null, (_currentProgress + progressTemp), false, ReturnCodes.OK);
             }
             catch { }
         }

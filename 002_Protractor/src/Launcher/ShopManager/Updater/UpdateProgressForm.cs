@@ -39,7 +39,7 @@ namespace Protractor.Launcher.ShopManager.Updater
 
 		private void UpdateProgressForm_Load(object sender, EventArgs e)
 		{
-			UpdateProgress("Initializing...", 0, false, 0);
+			UpdateProgress("Initializing...", 0, false, ReturnCodes.OK);
 
 			ProductUpdater updater = new ProductUpdater();
 			updater.ProgressForm = this;
@@ -71,7 +71,7 @@ namespace Protractor.Launcher.ShopManager.Updater
 			if (completed)
 				this.progressBarStatus.Value = 100;
 
-			if (errorCode != 0)
+			if (errorCode != ReturnCodes.OK)
 			{
 				this.ReturnCode = errorCode;
 				if (ShowConfirmation)

@@ -142,26 +142,26 @@ namespace Protractor.Shared
 			{
 				throw new NotSupportedException("Collection is read-only!");
 			}
-			int num = base.List.IndexOf(source);
-			int num2 = index;
-			if (num < 0)
+			int oldIndex = base.List.IndexOf(source);
+			int newIndex = index;
+			if (oldIndex < 0)
 			{
 				throw new ArgumentException("Source data does not exist!");
 			}
-			if (num < num2)
+			if (oldIndex < newIndex)
 			{
-				num2--;
+				newIndex--;
 			}
 			if (index < 0 || index >= base.List.Count)
 			{
-				object value = base.List[num];
-				base.List.RemoveAt(num);
-				base.List.Add(value);
+				object item = base.List[oldIndex];
+				base.List.RemoveAt(oldIndex);
+				base.List.Add(item);
 				return;
 			}
-			object value2 = base.List[num];
-			base.List.RemoveAt(num);
-			base.List.Insert(num2, value2);
+			object movedItem = base.List[oldIndex];
+			base.List.RemoveAt(oldIndex);
+			base.List.Insert(newIndex, movedItem);
 		}
 
 		public virtual int CompareTo(object obj)

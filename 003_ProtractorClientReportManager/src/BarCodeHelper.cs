@@ -16,8 +16,7 @@ namespace Protractor.Client.ReportManager
             {
                 // Only Code 39 sets left alignment. The Code 128 methods keep the library default.
                 cod.Alignment = AlignmentPositions.LEFT;
-                Image codeimg = cod.Encode(TYPE.CODE39, code, width, height);
-                return codeimg;
+                return cod.Encode(TYPE.CODE39, code, width, height);
             }
         }
 
@@ -26,8 +25,7 @@ namespace Protractor.Client.ReportManager
             using (Barcode cod = new Barcode(code, BarcodeLib.TYPE.CODE128))
             {
                 // The constructor's CODE128 type is replaced by the type passed to Encode.
-                Image codeimg = cod.Encode(TYPE.CODE128A, code, width, height);
-                return codeimg;
+                return cod.Encode(TYPE.CODE128A, code, width, height);
 
             }
         }
@@ -36,8 +34,7 @@ namespace Protractor.Client.ReportManager
         {
             using (Barcode cod = new Barcode(code, BarcodeLib.TYPE.CODE128))
             {
-                Image codeimg = cod.Encode(TYPE.CODE128, code, width, height);
-                return codeimg;
+                return cod.Encode(TYPE.CODE128, code, width, height);
             }
         }
     }

@@ -50,9 +50,7 @@ namespace Protractor.Server.ReportServer.Shared
             try
             {
                 bin = System.IO.File.Open(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
-                ReportLayouts reportLayouts = LoadXML(bin);
-
-                return reportLayouts;
+                return LoadXML(bin);
             }
             catch { return null; }
             finally

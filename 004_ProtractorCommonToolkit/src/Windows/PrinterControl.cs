@@ -190,7 +190,7 @@ namespace Protractor.Common.Toolkit.Windows
 				printerSettingsByteArray = new Byte[sizeNeeded];
 
 				for (int i = 0; i < sizeNeeded; i++)
-					printerSettingsByteArray[i] = Marshal.ReadByte(p, (int)i);
+					printerSettingsByteArray[i] = Marshal.ReadByte(p, i);
 
 				GlobalUnlock(dh);
 				GlobalFree(dh);

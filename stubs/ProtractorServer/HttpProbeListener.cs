@@ -1,5 +1,5 @@
 // Stand-in for the product's web and REST API endpoints that the connection test
-// (001_ProtractorConnectionTest) probes; the real servers are not in this source.
+// (Protractor.Connection.Test) probes; the real servers are not in this source.
 // One HttpListener on the prefix it is started with (http://127.0.0.1:8096/ in 001's app.config):
 // GET of any page answers 200 with a small HTML page; GET of the REST API ping (/api/ping)
 // answers 200 only when the apiKey / connectionId / authentication headers are the ones

@@ -1,5 +1,5 @@
 // Stand-in for the product's API server (not in this source): the service side of the WCF
-// contract that 006_ProtractorShared's internal IProtractorAPI calls. Name, namespace and
+// contract that Protractor.Shared.API's internal IProtractorAPI calls. Name, namespace and
 // actions are the client's, so both sides meet on the wire.
 using System.ServiceModel;
 using Protractor.Shared.API;

@@ -42,7 +42,7 @@ namespace Protractor.Common.Toolkit.Windows
 
 				dh = printerSettings.GetHdevmode(printerSettings.DefaultPageSettings); // handle to a DEVMODE structure
 				p = GlobalLock(dh);
-				int sizeNeeded = DocumentProperties(handle, h, sPrinterName, (IntPtr)0, p, 0); // Get DEVMODE size
+				int sizeNeeded = DocumentProperties(handle, h, sPrinterName, IntPtr.Zero, p, 0); // Get DEVMODE size
 
 				if (sizeNeeded < 0) // Error encountered
 					return DialogResult.Cancel; ;
@@ -182,7 +182,7 @@ namespace Protractor.Common.Toolkit.Windows
 
 				dh = printerSettings.GetHdevmode(printerSettings.DefaultPageSettings); // handle to a DEVMODE structure
 				p = GlobalLock(dh);
-				int sizeNeeded = DocumentProperties(IntPtr.Zero, h, sPrinterName, (IntPtr)0, p, 0); // Get DEVMODE size
+				int sizeNeeded = DocumentProperties(IntPtr.Zero, h, sPrinterName, IntPtr.Zero, p, 0); // Get DEVMODE size
 
 				if (sizeNeeded < 0) // Error encountered
 					return;

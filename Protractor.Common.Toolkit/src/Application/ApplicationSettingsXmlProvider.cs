@@ -142,10 +142,6 @@ namespace Protractor.Common.Toolkit.Application
 
                 xmlWriter.Flush();
             }
-            catch
-            {
-                throw;
-            }
             finally
             {
                 if (xmlWriter != null)

@@ -354,8 +354,7 @@ namespace Protractor.Client.ReportManager.Objects
 
         /// <summary>
         /// The compare value is converted with Convert.ToInt64, so any integer type in range is
-        /// accepted. A UInt64 cell above
-        /// Int64.MaxValue overflows in Convert.ToInt64.
+        /// accepted. A UInt64 cell above Int64.MaxValue overflows in Convert.ToInt64.
         /// </summary>
         private bool MeetsCriteriaInt64(object dataValue)
         {

@@ -173,8 +173,8 @@ namespace Protractor.Client.ReportManager.Security
 
 		/// <summary>
 		/// Walks the path one '/' segment at a time from rootNode, or from the top level when
-		/// rootNode is null, and matches children by their path key. Empty segments are dropped, so "A//B/"
-		/// gives A then B. Returns rootNode when the path has no segments.
+		/// rootNode is null, and matches children by their path key. Empty segments are dropped, so
+		/// "A//B/" gives A then B. Returns rootNode when the path has no segments.
 		/// </summary>
 		private UltraTreeNode GetLeafNodeForPath(UltraTree treeControl, UltraTreeNode rootNode, string path, bool createPathNodes)
 		{

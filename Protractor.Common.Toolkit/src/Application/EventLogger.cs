@@ -48,19 +48,19 @@ namespace Protractor.Common.Toolkit.Application
         /// <param name="sourceName">A <see cref="System.String"/> that defines the event source name.</param>
         public bool Initialize(string logName, string sourceName)
         {
-            // Creating a source usually needs administrative rights; a failure returns false and
-            // leaves any earlier state unchanged.
-            if (!System.Diagnostics.EventLog.SourceExists(sourceName))
+            // Looking up and creating a source usually need administrative rights; a failure
+            // returns false and leaves any earlier state unchanged.
+            try
             {
-                try
+                if (!System.Diagnostics.EventLog.SourceExists(sourceName))
                 {
                     System.Diagnostics.EventLog.CreateEventSource(sourceName, logName);
                 }
+            }
 
-                catch
-                {
-                    return false;
-                }
+            catch
+            {
+                return false;
             }
 
             // A repeated call replaces the previous EventLog with one for the new log and source.

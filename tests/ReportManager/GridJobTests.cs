@@ -135,6 +135,28 @@ namespace Protractor.Tests.ReportManager
         }
 
         [Fact]
+        public void FilterIsNotEmptyHidesARowWhoseCellIsEmpty()
+        {
+            object[] technicians = null;
+            ReportRun.WithReport(form =>
+            {
+                ((Infragistics.Win.UltraWinDataSource.UltraDataRow)form.GridReport.DisplayLayout.Rows.ElementAt(1).ListObject)[0] = null;
+                using (UiThread.Answer(f =>
+                {
+                    Field<UltraComboEditor>(f, "comboColumn").Value = "Technician";
+                    Pick(Field<UltraComboEditor>(f, "comboCondition"), "Is Not Empty");
+                    Field<UltraButton>(f, "buttonAdd").PerformClick();
+                    Field<UltraButton>(f, "buttonOK").PerformClick();
+                }))
+                {
+                    ReportRun.Invoke(form, "SetFilter");
+                }
+                technicians = form.GridReport.DisplayLayout.Rows.Where(r => !r.IsFilteredOut).Select(r => r.GetCellValue(Column(form, "Technician"))).ToArray();
+            });
+            Assert.Equal(new object[] { "Ann", "Ann", "Cy" }, technicians);
+        }
+
+        [Fact]
         public void FilterRefusesAValueThatIsNotOfTheColumnType()
         {
             var answered = new System.Collections.Generic.List<string>();

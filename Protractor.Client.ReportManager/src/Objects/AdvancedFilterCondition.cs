@@ -236,10 +236,10 @@ namespace Protractor.Client.ReportManager.Objects
         }
 
         /// <summary>
-        /// Any exception thrown while testing a row, such as a failed conversion, a wrong cast or a
-        /// null cell, is swallowed here and the row counts as matching. A bad filter or bad data
-        /// therefore shows rows rather than hiding them. The dispatch is chosen from the type of
-        /// the compare value, not from the type of the cell value.
+        /// Any exception thrown while testing a row, such as a failed conversion or a wrong cast, is
+        /// swallowed here and the row counts as not matching, so a bad filter or bad data hides
+        /// rows rather than showing them. The dispatch is chosen from the type of the compare
+        /// value, not from the type of the cell value.
         /// </summary>
         public override bool MeetsCriteria(UltraGridRow row)
         {
@@ -250,7 +250,7 @@ namespace Protractor.Client.ReportManager.Objects
                 // Integer compare values go to the Int64 path only when the cell itself holds
                 // Int64 or UInt64. Every other integer cell goes to the Int32 path, which converts
                 // the compare value with Convert.ToInt32. An Int64 compare value outside the Int32
-                // range makes that conversion throw, and the row then passes through the catch.
+                // range makes that conversion throw, and the catch then hides the row.
                 if (IsCompareValueInteger)
                 {
                     if ((dataValue is Int64) || (dataValue is UInt64))
@@ -298,13 +298,13 @@ namespace Protractor.Client.ReportManager.Objects
             }
             catch
             {
-                return true;
+                return false;
             }
         }
 
         /// <summary>
         /// The cell value is converted with Convert.ToInt32, so a value outside the Int32 range
-        /// throws OverflowException, and the catch then counts the row as a match. The compare
+        /// throws OverflowException, and the catch then counts the row as no match. The compare
         /// value is converted the same way, so any integer type within the Int32 range is
         /// accepted.
         /// </summary>
@@ -540,7 +540,7 @@ namespace Protractor.Client.ReportManager.Objects
         /// <summary>
         /// Non-bool cell values are parsed from their text through ConvertHelper. The compare value
         /// must be a bool, because the cast throws otherwise. Only Equals and NotEquals are
-        /// supported; any other operator throws, and the catch lets the row through.
+        /// supported; any other operator throws, and the catch hides the row.
         /// </summary>
         private bool MeetsCriteriaBoolean(object dataValue)
         {
@@ -588,7 +588,7 @@ namespace Protractor.Client.ReportManager.Objects
             // A compare value of DateTime.MinValue means no fixed date is set. In that case the
             // named relative range in _compareValueRange decides the days. Convert.ToDateTime is
             // applied to the compare value here, so a non-date compare value throws, and
-            // MeetsCriteria treats that as a match.
+            // MeetsCriteria treats that as no match.
             if ((_compareValue != null) && (Convert.ToDateTime(_compareValue) > DateTime.MinValue))
             {
                 compareStartDate = Convert.ToDateTime(_compareValue).Date;
@@ -648,14 +648,14 @@ namespace Protractor.Client.ReportManager.Objects
 
         /// <summary>
         /// A null compare value stays null here. CompareTo(null) then treats every cell as greater,
-        /// so Equals never matches, while IndexOf and StartsWith throw on null and the row passes
-        /// through the catch. Equals and NotEquals use culture-aware, case-sensitive CompareTo. The
+        /// so Equals never matches, while IndexOf and StartsWith throw on null and the catch hides
+        /// the row. Equals and NotEquals use culture-aware, case-sensitive CompareTo. The
         /// Contains, StartsWith and EndsWith cases ignore case with ordinal comparison.
         /// </summary>
         private bool MeetsCriteriaString(object dataValue)
         {
-            // A null cell value throws here, and MeetsCriteria then counts the row as a match.
-            String dataValueString = dataValue.ToString();
+            // A null cell value gives an empty string, so the empty and null checks see it as empty.
+            String dataValueString = Convert.ToString(dataValue);
             String compareValueString = null;
 
             if (_compareValue != null)

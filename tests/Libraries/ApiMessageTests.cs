@@ -35,6 +35,19 @@ namespace Protractor.Tests.Libraries
         }
 
         [Fact]
+        public void SessionStatisticsCountACallLoggedAfterAReset()
+        {
+            var statistics = new Protractor.Shared.Connection.SessionStatistics();
+            var request = new ProtractorAPIRequest("ReportServer", "ProtractorReportService", "ExecuteReport");
+            statistics.Reset();
+            statistics.Detail.LogAPIReply(request, new ProtractorAPIReply(), DateTime.UtcNow, TimeSpan.FromMilliseconds(5));
+            statistics.Reset();
+            statistics.Detail.LogAPIReply(request, new ProtractorAPIReply(), DateTime.UtcNow, TimeSpan.FromMilliseconds(7));
+
+            Assert.Equal(7, Assert.Single(statistics.Detail.ItemCollection).Summary.Total);
+        }
+
+        [Fact]
         public void ReplyWithValuesAndErrorSurvivesXml()
         {
             var reply = new ProtractorAPIReply { ID = Guid.NewGuid() };

@@ -30,8 +30,9 @@ namespace Protractor.Shared.Connection {
                 string sKey = string.Format("{0}.{1}.{2}", request.ServiceModule, request.FunctionClass, request.FunctionName);
                 // The dictionary is only a cache over ItemCollection. After deserialization or
                 // CopyFrom it starts empty while ItemCollection holds items, hence the fallback
-                // scan below.
-                if(_dictionary.ContainsKey(sKey)) {
+                // scan below; an entry whose item has left ItemCollection, as after a Reset, is
+                // not used.
+                if(_dictionary.ContainsKey(sKey) && ItemCollection.Contains(_dictionary[sKey])) {
                     return _dictionary[sKey];
                 }
 

@@ -49,8 +49,7 @@ namespace Protractor.Shared.Connection {
                 Detail = new APIStatisticsList();
             }
             // Clear empties ItemCollection only. The private lookup cache in Detail keeps its old
-            // entries, so ItemByAPI can still return statistics objects that are no longer in
-            // ItemCollection.
+            // entries, but ItemByAPI uses none whose statistics are no longer in ItemCollection.
             Detail.ItemCollection.Clear();
         } //method
 

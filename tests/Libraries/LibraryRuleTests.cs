@@ -87,6 +87,13 @@ namespace Protractor.Tests.Libraries
         }
 
         [Fact]
+        public void RelativePathLeadsFromTheFolderToTheFile()
+        {
+            string root = Path.GetTempPath();
+            Assert.Equal(Path.Combine("..", "a", "file.txt"), Protractor.Common.Toolkit.Application.FileHelper.GetRelativePath(Path.Combine(root, "a", "file.txt"), Path.Combine(root, "b")));
+        }
+
+        [Fact]
         public void ProtractorEncryptionRoundTrips()
         {
             byte[] data = Encoding.UTF8.GetBytes("stored password");

@@ -132,25 +132,23 @@ namespace Protractor.Common.Toolkit.Application
 
             System.Text.StringBuilder relativePath = new System.Text.StringBuilder();
 
-            // One ".." is emitted for each remaining directory of absolutePath; empty segments add
+            // One ".." is emitted for each remaining directory of relativeTo; empty segments add
             // none.
-            for (index = lastCommonRoot + 1; index < absoluteDirectories.Length; index++)
+            for (index = lastCommonRoot + 1; index < relativeDirectories.Length; index++)
             {
-                if (absoluteDirectories[index].Length > 0)
+                if (relativeDirectories[index].Length > 0)
                 {
                     relativePath.Append(".." + Path.DirectorySeparatorChar);
                 }
             }
 
-            // For example, absolutePath "C:\a\b\" and relativeTo "C:\a\c\d" share "C:\a", which
-            // gives "..\" above, then "c\" here and "d" below: "..\c\d".
-            for (index = lastCommonRoot + 1; index < relativeDirectories.Length - 1; index++)
+            // For example, absolutePath "C:\a\b\f.txt" and relativeTo "C:\a\c\d" share "C:\a",
+            // which gives "..\..\" above, then "b\" here and "f.txt" below: "..\..\b\f.txt".
+            for (index = lastCommonRoot + 1; index < absoluteDirectories.Length; index++)
             {
-                relativePath.Append(relativeDirectories[index] + Path.DirectorySeparatorChar);
+                relativePath.Append(absoluteDirectories[index] + Path.DirectorySeparatorChar);
             }
 
-            // The last segment of relativeTo is appended without a trailing separator.
-            relativePath.Append(relativeDirectories[relativeDirectories.Length - 1]);
             if ((fileName != null) && (fileName != string.Empty))
             {
                 if (relativePath.Length > 0 && relativePath[relativePath.Length - 1] != Path.DirectorySeparatorChar)

@@ -32,6 +32,24 @@ namespace Protractor.Server.ReportServer.Shared
             return readOnlyInstance;
         }
 
+        // Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+        // refuse a read-only collection too.
+        protected override void OnClear()
+        {
+            if (_readOnly)
+            {
+                throw new NotSupportedException("Collection is read-only!");
+            }
+        }
+
+        protected override void OnRemove(int index, object value)
+        {
+            if (_readOnly)
+            {
+                throw new NotSupportedException("Collection is read-only!");
+            }
+        }
+
         #region Properties
         /// <summary>
         /// Hands back the lock object of the inner list, so callers who lock it are locking the

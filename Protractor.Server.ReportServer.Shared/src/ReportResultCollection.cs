@@ -27,6 +27,24 @@ namespace Protractor.Server.ReportServer.Shared {
             return copy;
         }
 
+        // Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+        // refuse a read-only collection too.
+        protected override void OnClear()
+        {
+            if (_readOnly)
+            {
+                throw new NotSupportedException("Collection is read-only!");
+            }
+        }
+
+        protected override void OnRemove(int index, object value)
+        {
+            if (_readOnly)
+            {
+                throw new NotSupportedException("Collection is read-only!");
+            }
+        }
+
         /// <summary>
         /// Gets the object used to synchronize access to the collection.
         /// </summary>

@@ -31,6 +31,24 @@ namespace Protractor.Server.ReportServer.Shared
             return col;
         }
 
+        // Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+        // refuse a read-only collection too.
+        protected override void OnClear()
+        {
+            if (_readOnly)
+            {
+                throw new NotSupportedException("Collection is read-only!");
+            }
+        }
+
+        protected override void OnRemove(int index, object value)
+        {
+            if (_readOnly)
+            {
+                throw new NotSupportedException("Collection is read-only!");
+            }
+        }
+
         #endregion
 
         #region Public Properties
@@ -449,6 +467,24 @@ namespace Protractor.Server.ReportServer.Shared
             col.AddRange(value);
             col._readOnly = true;
             return col;
+        }
+
+        // Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+        // refuse a read-only collection too.
+        protected override void OnClear()
+        {
+            if (_readOnly)
+            {
+                throw new NotSupportedException("Collection is read-only!");
+            }
+        }
+
+        protected override void OnRemove(int index, object value)
+        {
+            if (_readOnly)
+            {
+                throw new NotSupportedException("Collection is read-only!");
+            }
         }
 
         #endregion

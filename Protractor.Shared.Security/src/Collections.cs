@@ -26,6 +26,24 @@ namespace Protractor.Shared.Security {
             wrapped._readOnly = true;
             return wrapped;
         }
+
+        // Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+        // refuse a read-only collection too.
+        protected override void OnClear()
+        {
+            if (_readOnly)
+            {
+                throw new System.NotSupportedException("Collection is read-only!");
+            }
+        }
+
+        protected override void OnRemove(int index, object value)
+        {
+            if (_readOnly)
+            {
+                throw new System.NotSupportedException("Collection is read-only!");
+            }
+        }
         /// <summary>
         /// Gets the underlying list's SyncRoot.<br/>
         /// </summary>
@@ -475,6 +493,24 @@ namespace Protractor.Shared.Security {
             wrapped._readOnly = true;
             return wrapped;
         }
+
+        // Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+        // refuse a read-only collection too.
+        protected override void OnClear()
+        {
+            if (_readOnly)
+            {
+                throw new System.NotSupportedException("Collection is read-only!");
+            }
+        }
+
+        protected override void OnRemove(int index, object value)
+        {
+            if (_readOnly)
+            {
+                throw new System.NotSupportedException("Collection is read-only!");
+            }
+        }
         /// <summary>
         /// Gets the underlying list's SyncRoot.<br/>
         /// </summary>
@@ -892,6 +928,24 @@ namespace Protractor.Shared.Security {
             // This must follow AddRange, which throws once the flag is set.
             wrapped._readOnly = true;
             return wrapped;
+        }
+
+        // Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+        // refuse a read-only collection too.
+        protected override void OnClear()
+        {
+            if (_readOnly)
+            {
+                throw new System.NotSupportedException("Collection is read-only!");
+            }
+        }
+
+        protected override void OnRemove(int index, object value)
+        {
+            if (_readOnly)
+            {
+                throw new System.NotSupportedException("Collection is read-only!");
+            }
         }
         /// <summary>
         /// Gets the underlying list's SyncRoot.<br/>

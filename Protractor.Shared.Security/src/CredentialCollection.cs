@@ -21,6 +21,24 @@ public  static CredentialCollection ReadOnly(CredentialCollection value)
 	return newCollection;
 }
 
+// Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+// refuse a read-only collection too.
+protected override void OnClear()
+{
+	if (_readOnly)
+	{
+		throw new NotSupportedException("Collection is read-only!");
+	}
+}
+
+protected override void OnRemove(int index, object value)
+{
+	if (_readOnly)
+	{
+		throw new NotSupportedException("Collection is read-only!");
+	}
+}
+
 public virtual object SyncRoot
 {
 	get

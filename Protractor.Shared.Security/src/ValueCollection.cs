@@ -22,6 +22,24 @@ namespace Protractor.Shared.Security {
 
             return result;
         }
+
+        // Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+        // refuse a read-only collection too.
+        protected override void OnClear()
+        {
+            if (_readOnly)
+            {
+                throw new System.NotSupportedException("Collection is read-only!");
+            }
+        }
+
+        protected override void OnRemove(int index, object value)
+        {
+            if (_readOnly)
+            {
+                throw new System.NotSupportedException("Collection is read-only!");
+            }
+        }
         
         public virtual object SyncRoot {
             get {

@@ -25,6 +25,24 @@ namespace Protractor.Shared
 			return unitValueCollection;
 		}
 
+		// Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+		// refuse a read-only collection too.
+		protected override void OnClear()
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+		}
+
+		protected override void OnRemove(int index, object value)
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+		}
+
 		public virtual object SyncRoot => base.List.SyncRoot;
 
 		public virtual bool IsReadOnly => _readOnly;

@@ -27,6 +27,24 @@ namespace Protractor.Shared
             returnValue._readOnly = true;
             return returnValue;
         }
+
+        // Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+        // refuse a read-only collection too.
+        protected override void OnClear()
+        {
+            if (_readOnly)
+            {
+                throw new NotSupportedException("Collection is read-only!");
+            }
+        }
+
+        protected override void OnRemove(int index, object value)
+        {
+            if (_readOnly)
+            {
+                throw new NotSupportedException("Collection is read-only!");
+            }
+        }
         #endregion
         
         #region Common Methods And Properties

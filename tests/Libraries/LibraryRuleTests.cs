@@ -94,6 +94,24 @@ namespace Protractor.Tests.Libraries
         }
 
         [Fact]
+        public void ReadOnlyCollectionsRefuseClearAndRemoveAt()
+        {
+            var columns = new ReportLayoutColumnCollection();
+            columns.Add(new ReportLayoutColumn());
+            ReportLayoutColumnCollection readOnlyColumns = ReportLayoutColumnCollection.ReadOnly(columns);
+            Assert.Throws<NotSupportedException>(() => readOnlyColumns.Clear());
+            Assert.Throws<NotSupportedException>(() => readOnlyColumns.RemoveAt(0));
+            Assert.Equal(1, readOnlyColumns.Count);
+
+            var files = new Protractor.AutoUpdater.Shared.PackageFileCollection();
+            files.Add(new Protractor.AutoUpdater.Shared.PackageFile());
+            var readOnlyFiles = Protractor.AutoUpdater.Shared.PackageFileCollection.ReadOnly(files);
+            Assert.Throws<NotSupportedException>(() => readOnlyFiles.Clear());
+            Assert.Throws<NotSupportedException>(() => readOnlyFiles.RemoveAt(0));
+            Assert.Equal(1, readOnlyFiles.Count);
+        }
+
+        [Fact]
         public void ProtractorEncryptionRoundTrips()
         {
             byte[] data = Encoding.UTF8.GetBytes("stored password");

@@ -26,6 +26,24 @@ namespace Protractor.Client.ReportManager.i18n
 			return collection;
 		}
 
+		// Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+		// refuse a read-only collection too.
+		protected override void OnClear()
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+		}
+
+		protected override void OnRemove(int index, object value)
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+		}
+
 		#region ICollection Members
 
 		public virtual void CopyTo(Array array, int index)

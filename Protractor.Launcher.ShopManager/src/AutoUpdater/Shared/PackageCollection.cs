@@ -29,6 +29,24 @@ namespace Protractor.AutoUpdater.Shared
 			return col;
 		}
 
+		// Clear and RemoveAt come from CollectionBase and pass through these hooks, so they
+		// refuse a read-only collection too.
+		protected override void OnClear()
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+		}
+
+		protected override void OnRemove(int index, object value)
+		{
+			if (_readOnly)
+			{
+				throw new NotSupportedException("Collection is read-only!");
+			}
+		}
+
 		#endregion
 
 		#region Object model support

@@ -908,6 +908,8 @@ namespace Protractor.Connection.Test
             catch (Exception ex)
             {
                 sw.Stop();
+                // An error status comes with its response, which holds the connection until closed.
+                (ex as Net.WebException)?.Response?.Close();
 
                 test.Result = "Fail";
                 test.Message = string.Format("Failed to access {0} [Elapsed {1} ms]", test.Target, sw.ElapsedMilliseconds);
@@ -1062,6 +1064,8 @@ namespace Protractor.Connection.Test
             catch (Exception ex)
             {
                 sw.Stop();
+                // An error status comes with its response, which holds the connection until closed.
+                (ex as Net.WebException)?.Response?.Close();
 
                 test.Result = "Fail";
                 test.Message = string.Format("Failed to make API call to {0} [Elapsed {1} ms]", test.Target, sw.ElapsedMilliseconds);

@@ -150,11 +150,7 @@ namespace Protractor.Common.Toolkit.Application
             }
 
             if ((fileName != null) && (fileName != string.Empty))
-            {
-                if (relativePath.Length > 0 && relativePath[relativePath.Length - 1] != Path.DirectorySeparatorChar)
-                    relativePath.Append(Path.DirectorySeparatorChar);
                 relativePath.Append(fileName);
-            }
 
             return relativePath.ToString();
         }
